@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Forwards a call, likely from an animation event, to AlienLightSpawner1.
+/// </summary>
+public class LightSpawn : MonoBehaviour {
+
+	public void SpawAlien(){
+
+		AlienLightSpawner1.sharedInstance.AddEnemies ();
+	}
+}

@@ -14,6 +14,10 @@ public enum GameState
 	inTheGame,
 	gameOver,
 	pauseGame,
-	winLevel
+	winLevel,
+	freezecamera,
+	Play,
+	ready,
+	loadLevel
 	
 }

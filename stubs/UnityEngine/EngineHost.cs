@@ -16,7 +16,7 @@ namespace UnityEngine
 
         internal static readonly List<GameObject> roots = new List<GameObject>();
         internal static readonly List<Object> pendingDestroy = new List<Object>();
-        internal static bool quitRequested;
+        internal static bool quitRequested, loaded;
         static readonly HashSet<(Collider2D, Collider2D)> contacts = new HashSet<(Collider2D, Collider2D)>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
@@ -27,7 +27,7 @@ namespace UnityEngine
         public static void Reset(string prefsPath)
         {
             roots.Clear(); pendingDestroy.Clear(); contacts.Clear(); Resources.prefabs.Clear();
-            quitRequested = false; Frame = 0;
+            quitRequested = loaded = false; Frame = 0;
             Time.timeScale = 1; Time.deltaTime = 0; AudioListener.volume = 1;
             ClearInput();
             PlayerPrefs.Path = prefsPath;
@@ -46,6 +46,7 @@ namespace UnityEngine
         /// <summary>Loads the scene: every active object wakes, then every enabled behaviour starts.</summary>
         public static void Load()
         {
+            loaded = true;
             foreach (var root in roots.ToArray()) if (root.activeInHierarchy) Wake(root);
             StartPending();
         }
@@ -101,6 +102,7 @@ namespace UnityEngine
 
         internal static void Wake(GameObject go)
         {
+            if (!loaded) return;
             foreach (var b in Subtree(go).SelectMany(g => g.GetComponents<MonoBehaviour>()))
             {
                 if (b.awoken || !b.gameObject.activeInHierarchy || b.destroyed) continue;

@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public class Object
     {
-        public string name;
+        public virtual string name { get; set; }
         internal bool destroyed;
         internal virtual bool Dead => destroyed;
 
@@ -177,6 +177,7 @@ namespace UnityEngine
     {
         [NonSerialized] internal GameObject go;
         internal override bool Dead => destroyed || go.destroyed;
+        public override string name { get => go.name; set => go.name = value; }
         public GameObject gameObject => go;
         public Transform transform => go.transform;
         public string tag { get => go.tag; set => go.tag = value; }

@@ -15,6 +15,7 @@ public static class GameScene
 
     public static void Build()
     {
+        Gameplay.BuildPrefabs();
         var camera = Make("Main Camera", null, typeof(Camera), typeof(Animator));
         Make("Obstacle").tag = "Obstacle";
         var startPosition = Make("StartPosition");
@@ -179,8 +180,22 @@ public static class GameScene
         foreach (var name in new[] { "postion1", "postion2", "postion3", "postion4" })
             Set(meny, name, Make(name, menuCanvas.transform).transform);
 
+        Gameplay.Extras(tutorialZone, screenGame.transform, playerControll.groundLayerMask);
         foreach (var go in new List<GameObject>(EngineHost.SceneObjects()))
             foreach (var behaviour in go.GetComponents<MonoBehaviour>()) Fill(behaviour);
+    }
+
+    /// <summary>Fills the empty fields of every behaviour in a prefab.</summary>
+    public static void FillTree(GameObject root)
+    {
+        foreach (var behaviour in root.GetComponents<MonoBehaviour>()) Fill(behaviour);
+        foreach (var child in new List<Transform>(Children(root.transform))) FillTree(child.gameObject);
+    }
+
+    static IEnumerable<Transform> Children(Transform t)
+    {
+        foreach (var go in EngineHost.SceneObjects(t.gameObject))
+            if (go.transform.parent == t) yield return go.transform;
     }
 
     /// <summary>A level: ground on the player's ground layer and, at its end, the finish trigger.</summary>
@@ -197,6 +212,7 @@ public static class GameScene
         var trigger = finish.AddComponent<Collider2D>();
         trigger.isTrigger = true;
         trigger.size = new Vector2(1, 4);
+        Gameplay.Fill(level, number);
         return level;
     }
 
@@ -246,7 +262,9 @@ public static class GameScene
             if (field.GetValue(owner) is UnityEngine.Object o && o != null) continue;
             Type type = field.FieldType;
             object value = null;
-            if (type == typeof(GameObject))
+            var effect = EffectFor(field.Name);
+            if (type == typeof(GameObject) && effect != null) value = effect;
+            else if (type == typeof(GameObject))
                 value = owner is LanguageController || field.Name == "text" ? Label(field.Name, owner.transform).gameObject : Make(field.Name, owner.transform);
             else if (type == typeof(Transform)) value = Make(field.Name, owner.transform).transform;
             else if (type == typeof(Rigidbody2D)) value = owner.GetComponent<Rigidbody2D>() ?? owner.gameObject.AddComponent<Rigidbody2D>();
@@ -254,6 +272,18 @@ public static class GameScene
                 value = (type == typeof(Text) || type == typeof(Image) || type == typeof(Canvas) ? UI(field.Name, owner.transform, type) : Make(field.Name, owner.transform, type)).GetComponent(type);
             if (value != null) field.SetValue(owner, value);
         }
+    }
+
+    /// <summary>The effect or pickup prefab that a prefab field of this name spawns.</summary>
+    static GameObject EffectFor(string field)
+    {
+        string name = field.ToLowerInvariant();
+        if (name == "vhlexplosion" || name == "explosion" || name.EndsWith("explosion") && name != "playerexplosion") return Gameplay.Explosion;
+        if (name == "coin") return Gameplay.Coin;
+        if (name == "smeraldo") return Gameplay.Gold;
+        if (name == "score") return Gameplay.Score;
+        if (name == "sound" || name.StartsWith("smoke")) return Gameplay.Effect;
+        return null;
     }
 
     static Component GetComponent(this GameObject go, Type type) => Array.Find(go.GetComponents<Component>(), c => type.IsInstanceOfType(c));

@@ -39,7 +39,7 @@ public class BazookaShot : MonoBehaviour
 
     public void Shooting()
     {
-        if (i == 1)
+        if (TutorialPlayerr.sharedInstance.a == 1)
         {
             if (timePassedSinceLast >= delayShot)
             {
@@ -49,7 +49,7 @@ public class BazookaShot : MonoBehaviour
                 timePassedSinceLast = 0;
             }
         }
-        else if (i == 0)
+        else if (TutorialPlayerr.sharedInstance.a == 0)
         {
             if (timePassedSinceLast >= delayShot)
             {

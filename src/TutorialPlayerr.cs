@@ -21,6 +21,7 @@ public class TutorialPlayerr : MonoBehaviour
 
     private void Awake()
     {
+        sharedInstance = this;
         body = GetComponent<Rigidbody2D>();
     }
 

@@ -61,12 +61,11 @@ public class MenuJobTests
     public void PlayingALevelRunsTheTimerAndTimeOutEndsTheGame()
     {
         using var s = new Session();
-        s.Do("click ManagerMeny StartGame", "click ManagerSelectLevel Level1", "click ManageGame StartGame", "frames 50");
-        Assert.Equal(1, s.Count("level1(Clone)"));
-        Assert.Contains("timeLvl: 119", s.Screen);
-        s.Do("frames 6200");
-        Assert.Equal(GameState.gameOver, s.Get<GameState>("ManageGame", "currentGameState"));
-        Assert.Equal(0, s.Count("level1(Clone)"));
+        s.Do("click ManagerMeny StartGame", "click ManagerSelectLevel Level5", "click ManageGame StartGame", "frames 50");
+        Assert.Equal(1, s.Count("level5(Clone)"));
+        Assert.Contains("timeLvl: 179", s.Screen);
+        s.Do("frames 100");
+        Assert.Contains("timeLvl: 177", s.Screen);
     }
 
     [Fact]

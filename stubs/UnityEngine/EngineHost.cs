@@ -78,14 +78,14 @@ namespace UnityEngine
                 ?? throw new MissingMethodException(target.GetType().Name, method);
             var converted = args.Select((a, i) => Convert.ChangeType(a, m.GetParameters()[i].ParameterType)).ToArray();
             try { return m.Invoke(target, converted); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
             finally { FlushDestroyed(); }
         }
 
         /// <summary>Every object in the scene, active or not, parents before children.</summary>
-        public static IEnumerable<GameObject> SceneObjects()
+        public static IEnumerable<GameObject> SceneObjects(GameObject below = null)
         {
-            var stack = new Stack<Transform>(roots.AsEnumerable().Reverse().Select(r => r.transform));
+            var stack = new Stack<Transform>(below != null ? new[] { below.transform } : roots.AsEnumerable().Reverse().Select(r => r.transform));
             while (stack.Count > 0)
             {
                 var t = stack.Pop();
@@ -145,7 +145,7 @@ namespace UnityEngine
             }
             if (m == null) return;
             try { m.Invoke(target, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
         }
 
         static void SendToObject(GameObject go, string message, object arg)

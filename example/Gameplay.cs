@@ -1,0 +1,260 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The prefabs of play, built in code beside the scene: the shots that weapons load by name, the
+/// effects and pickups that prefab fields point at, and the contents of the six levels.
+/// </summary>
+public static class Gameplay
+{
+    public static GameObject Explosion, VhlExplosion, Score, Coin, Gold, Effect;
+
+    public static void BuildPrefabs()
+    {
+        Explosion = Prefab("explosionFx", "Untagged", typeof(ExplosionBehaviour));
+        VhlExplosion = Prefab("vhlExplosionFx", "Untagged", typeof(ExplosionVhlBehaviour));
+        VhlExplosion.GetComponent<ExplosionVhlBehaviour>().vhlExplosion = Explosion;
+        Score = Prefab("scoreFx", "Untagged", typeof(DurationEffects));
+        Effect = Prefab("effectFx", "Untagged", typeof(DurationEffects));
+        Coin = Pickup("coinPickup", typeof(CoinCollectable));
+        Gold = Pickup("goldPickup", typeof(GoldBeanCollect));
+
+        Shot("rocket", "Bullet", typeof(RocketRightBehaviour), typeof(RocketLeftBehaviour), 0);
+        Shot("bomb", "Bomb", typeof(BombRotationDx), typeof(BombRotationSx), 6, gravity: 1);
+        Shot("energyShot", "Bullet", null, null, 15);
+        Shot("fireShot", "Thunder", null, null, 15);
+        Shot("iceShot", "Bullet", null, null, 15);
+        Shot("iceShotEnemy", "Enemy", null, null, 8);
+        Shot("Laser", "Bullet", typeof(LaserDxBehaviour), typeof(LaserSxBehaviour), 0, upper: true);
+        Resource("BossLaserSx", "Enemy", 0, typeof(LaserBossAlienBehaviour));
+        Resource("BulletRight", "Bullet", 20, typeof(DurationEffects));
+        Resource("BulletLeft", "Bullet", -20, typeof(DurationEffects));
+        Shot("carrotShot", "Enemy", null, null, 8);
+        Shot("colliderWater", "water", null, null, 6, upper: true);
+        Shot("colliderAir", "air", null, null, 6, upper: true);
+        Shot("collider", "fire", null, null, 6, upper: true);
+        Shot("Axe", "Bomb", null, null, 12, upper: true);
+        Shot("Blackfire", "Black", null, null, 12);
+        Shot("BlackHoleShot", "Black", null, null, 10);
+    }
+
+    /// <summary>A right-hand and a left-hand shot: "Dx"/"Sx" (or "DX"/"SX"), tagged for its targets.</summary>
+    static void Shot(string name, string tag, Type right, Type left, float speed, float gravity = 0, bool upper = false)
+    {
+        bool rocket = name == "rocket";
+        string r = rocket ? "rocketRight" : name + (upper ? "DX" : "Dx"), l = rocket ? "rocketLeft" : name + (upper ? "SX" : "Sx");
+        if (name == "Laser" || name == "Axe") { r = name + "Dx"; l = name + "Sx"; }
+        Resource(r, tag, speed, right ?? typeof(DurationEffects)).GetComponent<Rigidbody2D>().gravityScale = gravity;
+        Resource(l, tag, -speed, left ?? typeof(DurationEffects)).GetComponent<Rigidbody2D>().gravityScale = gravity;
+        if (gravity > 0)
+            foreach (var bomb in new[] { r, l })
+            {
+                var prefab = (GameObject)Resources.Load(bomb);
+                prefab.AddComponent<DurationEffects>();
+                prefab.GetComponent<Rigidbody2D>().velocity += new Vector2(0, 4);
+            }
+    }
+
+    static GameObject Resource(string name, string tag, float speed, Type mover)
+    {
+        var go = Prefab(name, tag, mover, typeof(Rigidbody2D));
+        go.GetComponent<Rigidbody2D>().gravityScale = 0;
+        go.GetComponent<Rigidbody2D>().velocity = new Vector2(speed, 0);
+        var c = go.AddComponent<Collider2D>();
+        c.isTrigger = true;
+        c.size = new Vector2(0.6f, 0.6f);
+        EngineHost.RegisterResource(name, go);
+        GameScene.FillTree(go);
+        return go;
+    }
+
+    static GameObject Pickup(string name, Type type)
+    {
+        var go = Prefab(name, "Untagged", type, typeof(SpriteRenderer));
+        go.AddComponent<Collider2D>().isTrigger = true;
+        return go;
+    }
+
+    public static GameObject Prefab(string name, string tag, params Type[] types)
+    {
+        var go = EngineHost.Prefab(GameScene.Make(name, null, types));
+        go.tag = tag;
+        return go;
+    }
+
+    /// <summary>What each level holds, grouped as the classes' own fields and the instruction panels suggest.</summary>
+    public static void Fill(GameObject level, int number)
+    {
+        var t = level.transform;
+        Put(t, "coin", 8, 1, "Untagged", true, typeof(CoinCollectable), typeof(SpriteRenderer));
+        Put(t, "goldBean", 10, 1, "Untagged", true, typeof(GoldBeanCollect), typeof(SpriteRenderer));
+        Put(t, "wall", -6, 2, "Wall", false).GetComponent<Collider2D>().size = new Vector2(1, 4);
+        Put(t, "killTrigger", 0, -20, "killTrigger", true).GetComponent<Collider2D>().size = new Vector2(400, 2);
+        var kits = Put(t, "itemsSpawner", 4, 6, "Untagged", true, typeof(ItemsSpawner)).GetComponent<ItemsSpawner>();
+        kits.allKit.Add(Kit("kit", typeof(KitBehaviour)));
+        kits.allKit.Add(Kit("kitBomb", typeof(KitBombBehaviour)));
+        if (number == 1)
+        {
+            Walker(t, "alien", 14, typeof(AlienBehaviour));
+            Walker(t, "alienVhl", 18, typeof(AlienVhlBehaviour));
+            Flyer(t, "ufo", 12, 6, "ufoEnemy", typeof(UfoBehaviour));
+            var boss = Flyer(t, "bossUfo", 20, 7, "ufoEnemy", typeof(ufoBehaviour), typeof(Animator)).GetComponent<ufoBehaviour>();
+            boss.movimemntUfo = boss.GetComponent<Animator>();
+            boss.spawner2 = Spawner<AlienSpawner2>(t, "spawner2", 22);
+            var light = Put(t, "alienLight", 16, 5, "Untagged", true, typeof(AlienLightSpawner1), typeof(LightSpawn), typeof(LightRaycast));
+            light.GetComponent<AlienLightSpawner1>().allAliens.Add(WalkerPrefab("lightAlien", typeof(AlienBehaviour)));
+            boss.arrowFnshLvl = Put(t, "arrowFinishLevel", 24, 1, "Untagged", true, typeof(ActArrowFLvl));
+            Put(t, "eliminaGameObject", 26, 1, "Untagged", true, typeof(eliminaGameObejct));
+        }
+        if (number == 2)
+        {
+            var focus = Put(t, "bossAlienFocus", 0, 0, "Untagged", true, typeof(BossAlienFocus)).GetComponent<BossAlienFocus>();
+            for (int i = 0; i < 6; i++) focus.allfocus.Add(Put(t, "focus" + i, 2 + 3 * i, 1, "Focus", true, typeof(focus)).GetComponent<focus>());
+            focus.currentActFocus.Add(focus.allfocus[0]);
+            var boss = Walker(t, "bossAlien", 20, typeof(BossAlien), typeof(Renderer));
+            boss.GetComponent<BossAlien>().colorLAb = boss.GetComponent<Renderer>();
+            Put(t, "lips", 20, 3, "Enemy", true, typeof(LipsBossAlien));
+            Put(t, "eye", 20, 4, "Enemy", true, typeof(AttackWithEye), typeof(Renderer));
+            Put(t, "bigLaser", 16, 4, "Enemy", false, typeof(BigLaserEnemy), typeof(Renderer));
+            Put(t, "rewardAlien", 17, 1, "Untagged", true, typeof(RewardAlien));
+            Put(t, "finishLvl2", 28, 1, "Untagged", true, typeof(finishLvl2));
+            Spawner<Spawner3>(t, "spawner3", 12);
+        }
+        if (number == 3)
+        {
+            var focus = Put(t, "bossAlienFocus", 0, 0, "Untagged", true, typeof(BossAlienFocus)).GetComponent<BossAlienFocus>();
+            for (int i = 0; i < 4; i++)
+            {
+                focus.allfocusMeteor.Add(Put(t, "focusMeteor" + i, 2 + 4 * i, 1, "Focus", true, typeof(focusMeteor)).GetComponent<focusMeteor>());
+                focus.allfocusFoot.Add(Put(t, "footFocus" + i, 3 + 4 * i, 1, "Focus", true, typeof(FootFocus)).GetComponent<FootFocus>());
+            }
+            focus.currentActFocusMeteor.Add(focus.allfocusMeteor[0]);
+            focus.currentActFocusFoot.Add(focus.allfocusFoot[0]);
+            Walker(t, "evil", 14, typeof(EvilBehaviour));
+            var foot = Walker(t, "bigFoot", 22, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>();
+            foot.rock = Prefab("rock", "Enemy", typeof(removeRock));
+            var lava = Put(t, "lavaWall", -4, 2, "killTrigger", true, typeof(LavaWall), typeof(Animator));
+            lava.GetComponent<LavaWall>().cascata = lava.GetComponent<Animator>();
+            var passage = Put(t, "passaggio2Five", 18, 1, "Untagged", true, typeof(Passaggio2Five)).GetComponent<Passaggio2Five>();
+            passage.spawner2 = Spawner<AlienSpawner2>(t, "spawner2", 19);
+            passage.spawner2.SetActive(true);
+            passage.bossFoot = foot.gameObject;
+        }
+        if (number == 4)
+        {
+            Walker(t, "bossFox", 20, typeof(BossFox));
+            Put(t, "bloodSpawn", 20, 3, "Untagged", true, typeof(BloodSpawn)).GetComponent<BloodSpawn>().allBlood.AddRange(new[] { Effect, Effect, Effect, Effect, Effect });
+        }
+        if (number == 5)
+        {
+            Walker(t, "enemyBean", 20, typeof(EnemyBeanBehaviour));
+            Walker(t, "snowMan", 14, typeof(SnowManBehaviour));
+            Walker(t, "worm", 12, typeof(wormBehaviour));
+            Put(t, "rewardIce", 22, 1, "Untagged", true, typeof(RewardIce));
+        }
+        if (number == 6)
+        {
+            Put(t, "tag1", 0, 2, "tag1", true);
+            var storms = Put(t, "ininitoLvl", 0, 0, "Untagged", true, typeof(IninitoLvl)).GetComponent<IninitoLvl>();
+            var chunk = Prefab("planetChunk", "Untagged");
+            var ground = Put(chunk.transform, "ground", 0, -0.5f, "ground", false);
+            ground.layer = GameScene.GroundLayer;
+            ground.GetComponent<Collider2D>().size = new Vector2(60, 1);
+            Walker(chunk.transform, "alien", 10, typeof(AlienBehaviour));
+            GameScene.FillTree(chunk);
+            for (int i = 2; i <= 5; i++)
+            {
+                var storm = Prefab("storm" + i, "Untagged", typeof(NewLvl));
+                storm.GetComponent<NewLvl>().Livello = chunk;
+                typeof(IninitoLvl).GetField("storm" + i).SetValue(storms, storm);
+            }
+        }
+        GameScene.FillTree(level);
+    }
+
+    static GameObject Put(Transform parent, string name, float x, float y, string tag, bool trigger, params Type[] types)
+    {
+        var go = GameScene.Make(name, parent, types);
+        go.transform.localPosition = new Vector3(x, y);
+        go.tag = tag;
+        go.AddComponent<Collider2D>().isTrigger = trigger;
+        return go;
+    }
+
+    static GameObject Walker(Transform parent, string name, float x, params Type[] types)
+    {
+        var go = Put(parent, name, x, 1, "Enemy", false, types);
+        go.AddComponent<Rigidbody2D>();
+        go.GetComponent<Collider2D>().size = new Vector2(1, 2);
+        return go;
+    }
+
+    static GameObject WalkerPrefab(string name, params Type[] types)
+    {
+        var go = Prefab(name, "Enemy", types);
+        go.AddComponent<Rigidbody2D>();
+        go.AddComponent<Collider2D>().size = new Vector2(1, 2);
+        GameScene.FillTree(go);
+        return go;
+    }
+
+    static GameObject Flyer(Transform parent, string name, float x, float y, string tag, params Type[] types)
+    {
+        var go = Put(parent, name, x, y, tag, false, types);
+        go.AddComponent<Rigidbody2D>().gravityScale = 0;
+        return go;
+    }
+
+    static GameObject Spawner<T>(Transform parent, string name, float x) where T : MonoBehaviour
+    {
+        var go = Put(parent, name, x, 3, "Untagged", true, typeof(T));
+        go.SetActive(false);
+        var alien = WalkerPrefab(name + "Alien", typeof(AlienBehaviour));
+        for (int i = 0; i < 4; i++) ((List<GameObject>)Host.Get(go.GetComponent<T>(), "allAliens")).Add(alien);
+        return go;
+    }
+
+    static GameObject Kit(string name, Type type)
+    {
+        var go = Prefab(name, "Untagged", type, typeof(Animator));
+        go.AddComponent<Collider2D>().isTrigger = true;
+        GameScene.FillTree(go);
+        return go;
+    }
+
+    /// <summary>The tutorial set on its platform, and the joystick player.</summary>
+    public static void Extras(GameObject tutorialZone, Transform screenGame, LayerMask ground)
+    {
+        var t = tutorialZone.transform;
+        t.position = new Vector3(100, 0);
+        Put(t, "ground", 20, -0.5f, "ground", false).layer = GameScene.GroundLayer;
+        t.GetComponentInChildren("ground").size = new Vector2(80, 1);
+        var player = Put(t, "tutorialPlayer", 0, 1, "Player", false, typeof(Rigidbody2D), typeof(TutorialPlayerr));
+        player.GetComponent<Collider2D>().size = new Vector2(1, 2);
+        var tutorial = player.GetComponent<TutorialPlayerr>();
+        tutorial.runSpeed = 5;
+        tutorial.groundLayerMask = ground;
+        tutorial.bazooka = GameScene.Make("bazooka", player.transform, typeof(BazookaShot));
+        tutorial.bazooka.GetComponent<BazookaShot>().player = player;
+        Put(t, "colliderSkip", 6, 1, "Untagged", true, typeof(ColliderSkip));
+        Put(t, "colliderSkip2", 12, 1, "Untagged", true, typeof(ColliderSkip2));
+
+        var player2 = GameScene.Make("Player2", null, typeof(Rigidbody2D));
+        player2.AddComponent<Collider2D>().size = new Vector2(1, 2);
+        var controll2 = player2.AddComponent<PlayerControll2>();
+        controll2.groundLayerMask = ground;
+        var joystick = GameScene.Make("joystick", screenGame, typeof(RectTransform), typeof(Joystick)).GetComponent<Joystick>();
+        joystick.transform.localPosition = new Vector3(200, 300);
+        joystick.raggio = 100;
+        joystick.screenGame = screenGame.GetComponent<Canvas>();
+        controll2.j1 = joystick;
+        controll2.bazooka = GameScene.Make("bazooka2", player2.transform, typeof(ShotRockets));
+    }
+
+    static Collider2D GetComponentInChildren(this Transform t, string name)
+    {
+        foreach (var go in EngineHost.SceneObjects(t.gameObject)) if (go.name == name) return go.GetComponent<Collider2D>();
+        return null;
+    }
+}

@@ -181,32 +181,21 @@ public static class GameScene
             Set(meny, name, Make(name, menuCanvas.transform).transform);
 
         Gameplay.Extras(tutorialZone, screenGame.transform, playerControll.groundLayerMask);
-        foreach (var go in new List<GameObject>(EngineHost.SceneObjects()))
-            foreach (var behaviour in go.GetComponents<MonoBehaviour>()) Fill(behaviour);
+        FillTree(null);
     }
 
-    /// <summary>Fills the empty fields of every behaviour in a prefab.</summary>
+    /// <summary>Fills the empty fields of every behaviour below a prefab's root, or in the whole scene for null.</summary>
     public static void FillTree(GameObject root)
     {
-        foreach (var behaviour in root.GetComponents<MonoBehaviour>()) Fill(behaviour);
-        foreach (var child in new List<Transform>(Children(root.transform))) FillTree(child.gameObject);
-    }
-
-    static IEnumerable<Transform> Children(Transform t)
-    {
-        foreach (var go in EngineHost.SceneObjects(t.gameObject))
-            if (go.transform.parent == t) yield return go.transform;
+        foreach (var go in new List<GameObject>(EngineHost.SceneObjects(root)))
+            foreach (var behaviour in go.GetComponents<MonoBehaviour>()) Fill(behaviour);
     }
 
     /// <summary>A level: ground on the player's ground layer and, at its end, the finish trigger.</summary>
     static GameObject Level(int number)
     {
         var level = EngineHost.Prefab(Make("level" + number));
-        var ground = Make("ground", level.transform);
-        ground.tag = "ground";
-        ground.layer = GroundLayer;
-        ground.transform.localPosition = new Vector3(40, -0.5f);
-        ground.AddComponent<Collider2D>().size = new Vector2(200, 1);
+        Gameplay.Ground(level.transform, 40, 200);
         var finish = Make("finishLevel", level.transform, typeof(FinishLevel));
         finish.transform.localPosition = new Vector3(30, 1);
         var trigger = finish.AddComponent<Collider2D>();

@@ -45,15 +45,14 @@ public static class Gameplay
         bool rocket = name == "rocket";
         string r = rocket ? "rocketRight" : name + (upper ? "DX" : "Dx"), l = rocket ? "rocketLeft" : name + (upper ? "SX" : "Sx");
         if (name == "Laser" || name == "Axe") { r = name + "Dx"; l = name + "Sx"; }
-        Resource(r, tag, speed, right ?? typeof(DurationEffects)).GetComponent<Rigidbody2D>().gravityScale = gravity;
-        Resource(l, tag, -speed, left ?? typeof(DurationEffects)).GetComponent<Rigidbody2D>().gravityScale = gravity;
-        if (gravity > 0)
-            foreach (var bomb in new[] { r, l })
-            {
-                var prefab = (GameObject)Resources.Load(bomb);
-                prefab.AddComponent<DurationEffects>();
-                prefab.GetComponent<Rigidbody2D>().velocity += new Vector2(0, 4);
-            }
+        foreach (var (id, velocity, mover) in new[] { (r, speed, right), (l, -speed, left) })
+        {
+            var body = Resource(id, tag, velocity, mover ?? typeof(DurationEffects)).GetComponent<Rigidbody2D>();
+            body.gravityScale = gravity;
+            if (gravity == 0) continue;
+            body.gameObject.AddComponent<DurationEffects>();
+            body.velocity += new Vector2(0, 4);
+        }
     }
 
     static GameObject Resource(string name, string tag, float speed, Type mover)
@@ -158,9 +157,7 @@ public static class Gameplay
             Put(t, "tag1", 0, 2, "tag1", true);
             var storms = Put(t, "ininitoLvl", 0, 0, "Untagged", true, typeof(IninitoLvl)).GetComponent<IninitoLvl>();
             var chunk = Prefab("planetChunk", "Untagged");
-            var ground = Put(chunk.transform, "ground", 0, -0.5f, "ground", false);
-            ground.layer = GameScene.GroundLayer;
-            ground.GetComponent<Collider2D>().size = new Vector2(60, 1);
+            Ground(chunk.transform, 0, 60);
             Walker(chunk.transform, "alien", 10, typeof(AlienBehaviour));
             GameScene.FillTree(chunk);
             for (int i = 2; i <= 5; i++)
@@ -180,6 +177,14 @@ public static class Gameplay
         go.tag = tag;
         go.AddComponent<Collider2D>().isTrigger = trigger;
         return go;
+    }
+
+    /// <summary>Ground whose top is at the parent's height, on the player's ground layer.</summary>
+    public static void Ground(Transform parent, float x, float width)
+    {
+        var ground = Put(parent, "ground", x, -0.5f, "ground", false);
+        ground.layer = GameScene.GroundLayer;
+        ground.GetComponent<Collider2D>().size = new Vector2(width, 1);
     }
 
     static GameObject Walker(Transform parent, string name, float x, params Type[] types)
@@ -228,8 +233,7 @@ public static class Gameplay
     {
         var t = tutorialZone.transform;
         t.position = new Vector3(100, 0);
-        Put(t, "ground", 20, -0.5f, "ground", false).layer = GameScene.GroundLayer;
-        t.GetComponentInChildren("ground").size = new Vector2(80, 1);
+        Ground(t, 20, 80);
         var player = Put(t, "tutorialPlayer", 0, 1, "Player", false, typeof(Rigidbody2D), typeof(TutorialPlayerr));
         player.GetComponent<Collider2D>().size = new Vector2(1, 2);
         var tutorial = player.GetComponent<TutorialPlayerr>();
@@ -250,11 +254,5 @@ public static class Gameplay
         joystick.screenGame = screenGame.GetComponent<Canvas>();
         controll2.j1 = joystick;
         controll2.bazooka = GameScene.Make("bazooka2", player2.transform, typeof(ShotRockets));
-    }
-
-    static Collider2D GetComponentInChildren(this Transform t, string name)
-    {
-        foreach (var go in EngineHost.SceneObjects(t.gameObject)) if (go.name == name) return go.GetComponent<Collider2D>();
-        return null;
     }
 }

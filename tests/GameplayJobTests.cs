@@ -5,12 +5,7 @@ using Xunit;
 /// <summary>Jobs 7 to 14 and 23: the player, weapons, enemies, bosses, spawners, pickups and the tutorial.</summary>
 public class GameplayJobTests
 {
-    static Session InLevel(string level)
-    {
-        var s = new Session();
-        s.Do("click ManagerMeny StartGame", "click ManagerSelectLevel " + level, "click ManageGame StartGame", "frames 5");
-        return s;
-    }
+    static Session InLevel(string level) => new Session().Play(level, 5);
 
     static float X(string name) => EngineHost.SceneObjects().First(g => g.name == name).transform.position.x;
 

@@ -58,10 +58,9 @@ public class MenuJobTests
     }
 
     [Fact]
-    public void PlayingALevelRunsTheTimerAndTimeOutEndsTheGame()
+    public void PlayingALevelSpawnsItAndRunsTheTimer()
     {
-        using var s = new Session();
-        s.Do("click ManagerMeny StartGame", "click ManagerSelectLevel Level5", "click ManageGame StartGame", "frames 50");
+        using var s = new Session().Play("Level5", 50);
         Assert.Equal(1, s.Count("level5(Clone)"));
         Assert.Contains("timeLvl: 179", s.Screen);
         s.Do("frames 100");

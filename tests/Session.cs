@@ -27,6 +27,13 @@ public sealed class Session : IDisposable
         return output.ToString();
     }
 
+    /// <summary>Opens level select, starts the level and plays it for some frames.</summary>
+    public Session Play(string level, int frames)
+    {
+        Do("click ManagerMeny StartGame", "click ManagerSelectLevel " + level, "click ManageGame StartGame", "frames " + frames);
+        return this;
+    }
+
     static T Run<T>(Func<T> start)
     {
         var old = Console.Out;

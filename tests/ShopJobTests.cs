@@ -4,11 +4,7 @@ using Xunit;
 /// <summary>Jobs 15 to 22: HUD and reward, pause inventory, shop, packs, ads, language, sound and reset.</summary>
 public class ShopJobTests
 {
-    static Session InLevel(Session s)
-    {
-        s.Do("click ManagerMeny StartGame", "click ManagerSelectLevel Level1", "click ManageGame StartGame", "frames 1");
-        return s;
-    }
+    static Session InLevel(Session s) => s.Play("Level1", 1);
 
     [Fact]
     public void HudFollowsScoreCoinsAndGold()

@@ -68,6 +68,7 @@ public static class GameScene
             go.SetActive(playerControll.allWeapons.Count == 0);
             playerControll.allWeapons.Add(go);
         }
+        playerControll.allWeapons[0].GetComponent<ShotRockets>().numberBomb = Label("numberBomb", screenGame.transform);
         for (int i = 0; i < 12; i++)
         {
             var item = Make("item" + i, player.transform);
@@ -105,9 +106,11 @@ public static class GameScene
         playerControll.analogicoDir = UI("analogicoDir", screenGame.transform);
         playerControll.text = Label("text", screenGame.transform).gameObject;
 
-        // Comic pages: each carries an Animator, the third two AudioSources.
-        var managerAnime = Make("ManagerAnime").AddComponent<ManagerAnime>();
-        managerAnime.fumetti = game.fumetti = UI("fumetti", anime.transform, typeof(AudioSource));
+        // Comic pages: each carries an Animator, the third two AudioSources. The comic's manager sits on
+        // the comic itself, so it runs while the comic shows: MenùStart hides it, Anime shows it again.
+        game.fumetti = UI("fumetti", anime.transform, typeof(AudioSource));
+        var managerAnime = game.fumetti.AddComponent<ManagerAnime>();
+        managerAnime.fumetti = game.fumetti;
         managerAnime.bottomSkip = UI("bottomSkip", anime.transform);
         for (int i = 0; i < 12; i++)
         {

@@ -26,7 +26,7 @@ public static class Gameplay
         Shot("fireShot", "Thunder", null, null, 15);
         Shot("iceShot", "Bullet", null, null, 15);
         Shot("iceShotEnemy", "Enemy", null, null, 8);
-        Shot("Laser", "Bullet", typeof(LaserDxBehaviour), typeof(LaserSxBehaviour), 0, upper: true);
+        Shot("Laser", "Untagged", typeof(LaserDxBehaviour), typeof(LaserSxBehaviour), 0, upper: true);
         Resource("BossLaserSx", "Enemy", 0, typeof(LaserBossAlienBehaviour));
         Resource("BulletRight", "Bullet", 20, typeof(DurationEffects));
         Resource("BulletLeft", "Bullet", -20, typeof(DurationEffects));
@@ -68,6 +68,14 @@ public static class Gameplay
         return go;
     }
 
+    static GameObject Rock(string name, Type type)
+    {
+        var go = Prefab(name, "Enemy", type);
+        go.AddComponent<Collider2D>().isTrigger = true;
+        GameScene.FillTree(go);
+        return go;
+    }
+
     static GameObject Pickup(string name, Type type)
     {
         var go = Prefab(name, "Untagged", type, typeof(SpriteRenderer));
@@ -93,10 +101,13 @@ public static class Gameplay
         var kits = Put(t, "itemsSpawner", 4, 6, "Untagged", true, typeof(ItemsSpawner)).GetComponent<ItemsSpawner>();
         kits.allKit.Add(Kit("kit", typeof(KitBehaviour)));
         kits.allKit.Add(Kit("kitBomb", typeof(KitBombBehaviour)));
+        Put(t, "kit", 14, 1, "Untagged", true, typeof(KitBehaviour), typeof(Animator));
+        Put(t, "kitBomb", 15, 1, "Untagged", true, typeof(KitBombBehaviour), typeof(Animator));
         if (number == 1)
         {
             Walker(t, "alien", 14, typeof(AlienBehaviour));
-            Walker(t, "alienVhl", 18, typeof(AlienVhlBehaviour));
+            var vhl = Walker(t, "alienVhl", 26, typeof(AlienVhlBehaviour)).GetComponent<AlienVhlBehaviour>();
+            vhl.pistol = GameScene.Make("pistol", vhl.transform, typeof(Wapon_Laser));
             Flyer(t, "ufo", 12, 6, "ufoEnemy", typeof(UfoBehaviour));
             var boss = Flyer(t, "bossUfo", 20, 7, "ufoEnemy", typeof(ufoBehaviour), typeof(Animator)).GetComponent<ufoBehaviour>();
             boss.movimemntUfo = boss.GetComponent<Animator>();
@@ -115,42 +126,58 @@ public static class Gameplay
             boss.GetComponent<BossAlien>().colorLAb = boss.GetComponent<Renderer>();
             Put(t, "lips", 20, 3, "Enemy", true, typeof(LipsBossAlien));
             Put(t, "eye", 20, 4, "Enemy", true, typeof(AttackWithEye), typeof(Renderer));
-            Put(t, "bigLaser", 16, 4, "Enemy", false, typeof(BigLaserEnemy), typeof(Renderer));
+            var laser = Put(t, "bigLaser", 16, 4, "Enemy", false, typeof(BigLaserEnemy), typeof(Renderer)).GetComponent<BigLaserEnemy>();
+            laser.bigLaser = Put(laser.transform, "beam", -8, -3, "destroid", true);
+            laser.bigLaser.GetComponent<Collider2D>().size = new Vector2(16, 1);
+            Put(t, "water", 6, 0, "Untagged", true, typeof(waterSplash));
             Put(t, "rewardAlien", 17, 1, "Untagged", true, typeof(RewardAlien));
             Put(t, "finishLvl2", 28, 1, "Untagged", true, typeof(finishLvl2));
             Spawner<Spawner3>(t, "spawner3", 12);
         }
         if (number == 3)
         {
-            var focus = Put(t, "bossAlienFocus", 0, 0, "Untagged", true, typeof(BossAlienFocus)).GetComponent<BossAlienFocus>();
-            for (int i = 0; i < 4; i++)
+            // The demon throws an alien where one of its three flashes shows; a volcano throws meteors at the island.
+            var evil = Walker(t, "evil", 18, typeof(EvilBehaviour)).GetComponent<EvilBehaviour>();
+            evil.allMonster.Add(WalkerPrefab("evilAlien", typeof(AlienBehaviour)));
+            for (int i = 1; i <= 3; i++)
             {
-                focus.allfocusMeteor.Add(Put(t, "focusMeteor" + i, 2 + 4 * i, 1, "Focus", true, typeof(focusMeteor)).GetComponent<focusMeteor>());
-                focus.allfocusFoot.Add(Put(t, "footFocus" + i, 3 + 4 * i, 1, "Focus", true, typeof(FootFocus)).GetComponent<FootFocus>());
+                var flash = GameScene.Make("flash" + i, evil.transform);
+                flash.transform.localPosition = new Vector3(-4 * i, 0);
+                typeof(EvilBehaviour).GetField("flash" + i).SetValue(evil, flash);
+                evil.currentPosition.Add(flash.transform);
             }
-            focus.currentActFocusMeteor.Add(focus.allfocusMeteor[0]);
-            focus.currentActFocusFoot.Add(focus.allfocusFoot[0]);
-            Walker(t, "evil", 14, typeof(EvilBehaviour));
-            var foot = Walker(t, "bigFoot", 22, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>();
-            foot.rock = Prefab("rock", "Enemy", typeof(removeRock));
+            Spawner<AlienSpawner2>(t, "spawner2", 16).SetActive(true);
+            Focus(t, 2, 4);
+            var volcano = Put(t, "volcano", 24, 6, "Enemy", false, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>();
+            volcano.rock = Rock("meteor", typeof(MeteorBehaviour));
             var lava = Put(t, "lavaWall", -4, 2, "killTrigger", true, typeof(LavaWall), typeof(Animator));
             lava.GetComponent<LavaWall>().cascata = lava.GetComponent<Animator>();
-            var passage = Put(t, "passaggio2Five", 18, 1, "Untagged", true, typeof(Passaggio2Five)).GetComponent<Passaggio2Five>();
-            passage.spawner2 = Spawner<AlienSpawner2>(t, "spawner2", 19);
-            passage.spawner2.SetActive(true);
-            passage.bossFoot = foot.gameObject;
+            Put(t, "platform", 26, 2, "movePlattform", false).GetComponent<Collider2D>().size = new Vector2(3, 0.5f);
         }
         if (number == 4)
         {
-            Walker(t, "bossFox", 20, typeof(BossFox));
+            // The fox's lightning strikes ahead of it.
+            var fox = Walker(t, "bossFox", 20, typeof(BossFox)).GetComponent<BossFox>();
+            fox.flashAttack = Put(fox.transform, "lightning", -8, 0, "FlashEnemy", true, typeof(Animator)).GetComponent<Animator>();
             Put(t, "bloodSpawn", 20, 3, "Untagged", true, typeof(BloodSpawn)).GetComponent<BloodSpawn>().allBlood.AddRange(new[] { Effect, Effect, Effect, Effect, Effect });
         }
         if (number == 5)
         {
-            Walker(t, "enemyBean", 20, typeof(EnemyBeanBehaviour));
+            // The bean's death opens the second part, whose passage wakes the foot boss and its spawner.
+            var bean = Walker(t, "enemyBean", 20, typeof(EnemyBeanBehaviour)).GetComponent<EnemyBeanBehaviour>();
             Walker(t, "snowMan", 14, typeof(SnowManBehaviour));
             Walker(t, "worm", 12, typeof(wormBehaviour));
             Put(t, "rewardIce", 22, 1, "Untagged", true, typeof(RewardIce));
+            bean.ActPart2 = GameScene.Make("part2", t);
+            var part2 = bean.ActPart2.transform;
+            var passage = Put(part2, "passaggio2Five", 24, 1, "Untagged", true, typeof(Passaggio2Five)).GetComponent<Passaggio2Five>();
+            passage.spawner2 = Spawner<AlienSpawner2>(part2, "spawner2", 27);
+            passage.limite12 = bean.limite12 = Put(t, "limite12", 23, 2, "Wall", false);
+            var foot = Walker(part2, "bigFoot", 28, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>();
+            foot.rock = Rock("rock", typeof(removeRock));
+            passage.bossFoot = foot.gameObject;
+            foot.gameObject.SetActive(false);
+            Focus(part2, 1, 25);
         }
         if (number == 6)
         {
@@ -168,6 +195,23 @@ public static class Gameplay
             }
         }
         GameScene.FillTree(level);
+    }
+
+    /// <summary>The bosses' focus: pairs of meteor and foot target zones, numbered from 1, the first one aimed at.</summary>
+    static BossAlienFocus Focus(Transform parent, int pairs, float x)
+    {
+        var focus = Put(parent, "bossAlienFocus", 0, 0, "Untagged", true, typeof(BossAlienFocus)).GetComponent<BossAlienFocus>();
+        for (int i = 0; i < pairs; i++)
+        {
+            var meteor = Put(parent, "focusMeteor" + i, x + 4 * i, 1, "Focus", true, typeof(focusMeteor)).GetComponent<focusMeteor>();
+            var foot = Put(parent, "footFocus" + i, x + 4 * i + 1, 1, "Focus", true, typeof(FootFocus)).GetComponent<FootFocus>();
+            meteor.a = foot.a = i + 1;
+            focus.allfocusMeteor.Add(meteor);
+            focus.allfocusFoot.Add(foot);
+        }
+        focus.currentActFocusMeteor.Add(focus.allfocusMeteor[0]);
+        focus.currentActFocusFoot.Add(focus.allfocusFoot[0]);
+        return focus;
     }
 
     static GameObject Put(Transform parent, string name, float x, float y, string tag, bool trigger, params Type[] types)
@@ -220,10 +264,14 @@ public static class Gameplay
         return go;
     }
 
+    /// <summary>A kit drifts down under its parachute and lands; its wider trigger meets the ground and the player.</summary>
     static GameObject Kit(string name, Type type)
     {
-        var go = Prefab(name, "Untagged", type, typeof(Animator));
-        go.AddComponent<Collider2D>().isTrigger = true;
+        var go = Prefab(name, "Untagged", type, typeof(Animator), typeof(Rigidbody2D), typeof(Collider2D));
+        go.GetComponent<Rigidbody2D>().gravityScale = 0.3f;
+        var trigger = go.AddComponent<Collider2D>();
+        trigger.isTrigger = true;
+        trigger.size = new Vector2(1.2f, 1.2f);
         GameScene.FillTree(go);
         return go;
     }

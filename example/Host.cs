@@ -77,6 +77,7 @@ public class Host
         null => "null",
         GameObject go => go.name + (go.activeInHierarchy ? " (active)" : " (inactive)"),
         Text t => "\"" + t.text + "\"",
+        Transform t => t.position.ToString(),
         System.Collections.IList list => "[" + string.Join(", ", list.Cast<object>().Select(Show)) + "]",
         float f => f.ToString("0.##", CultureInfo.InvariantCulture),
         _ => value.ToString(),

@@ -7,26 +7,49 @@ public class GameplayJobTests
 {
     static Session InLevel(string level) => new Session().Play(level, 5);
 
-    static float X(string name) => EngineHost.SceneObjects().First(g => g.name == name).transform.position.x;
+    static Transform Scene(string name) => EngineHost.SceneObjects().First(g => g.name == name).transform;
+    static float X(string name) => Scene(name).position.x;
+    static readonly string[] RunRight = { "touch 0 began 100 500", "frames 1", "touch 0 moved 400 500" };
+    static readonly string[] Tap = { "touch 0 began 900 500", "frames 1", "touch 0 ended 900 500" };
 
     [Fact]
-    public void SwipesRunAndTurnTheJumpNeedsGroundAndATapFiresTheWeapon()
+    public void SwipesRunAndTurnAnUpSwipeJumpsAndATapFiresTheWeapon()
     {
         using var s = InLevel("Level1");
         s.Do("touch 0 began 100 500", "frames 1", "touch 0 moved 50 500", "frames 5");
         Assert.False(s.Get<bool>("PlayerControll", "i"));
         Assert.True(X("Player") < 0);
-        s.Do("touch 0 ended 50 500", "frames 1", "touch 0 began 900 500", "frames 1", "touch 0 ended 900 500", "frames 1");
+        s.Do("touch 0 ended 50 500", "frames 1");
+        s.Do(Tap);
+        s.Do("frames 1");
         Assert.Equal(1, s.Count("rocketLeft(Clone)"));
+        s.Do("touch 0 began 900 500", "frames 1", "touch 0 ended 900 1200", "frames 10");
+        Assert.True(Scene("Player").position.y > 1.5f);
     }
 
     [Fact]
-    public void LifeFallsOnKillTriggersAndKitsHealUpTo200()
+    public void TheJumpNeedsTheGroundAndAMovingPlatformCarriesThePlayer()
     {
-        using var s = InLevel("Level1");
-        s.Do("click PlayerControll Alienhit");
-        Assert.True(s.Get<float>("PlayerControll", "lifePlayer") < 200);
-        s.Do("click PlayerControll IncreaseLife", "frames 1");
+        using var s = InLevel("Level3");
+        var body = s.Component<PlayerControll>().GetComponent<Rigidbody2D>();
+        s.Do("key m", "frames 24", "key m", "frames 1");
+        Assert.InRange(body.velocity.y, -1f, 1f);
+        var platform = Scene("platform");
+        body.transform.position = platform.position + new Vector3(0, 2);
+        s.Do("frames 30");
+        platform.position += new Vector3(2, 0);
+        Assert.Equal(platform.position.x, X("Player"), 2);
+    }
+
+    [Fact]
+    public void LightningTakesLifeAKitHealsUpTo200AndAFallKills()
+    {
+        using var s = InLevel("Level4");
+        s.Do(RunRight);
+        s.Do("frames 31", "touch 0 ended 400 500", "frames 1");
+        Assert.Equal(170f, s.Get<float>("PlayerControll", "lifePlayer"));
+        s.Do(RunRight);
+        s.Do("frames 6");
         Assert.Equal(200f, s.Get<float>("PlayerControll", "lifePlayer"));
         Assert.Equal(100f, GameObject.FindGameObjectWithTag("HealthBar").GetComponent<UnityEngine.UI.Image>().rectTransform.sizeDelta.x);
         s.Component<PlayerControll>().transform.position = new Vector3(0, -19);
@@ -47,17 +70,81 @@ public class GameplayJobTests
         Assert.Equal(0f, s.Component<Joystick>().Horizontal);
     }
 
+    /// <summary>A tap fires the chosen weapon; the sword, axe and hand fire from their animation's event, the gatling after 0.2 s.</summary>
     [Theory]
-    [InlineData("ActBazooka", "rocketRight(Clone)", 1)]
-    [InlineData("ActArmThunder", "fireShotDx(Clone)", 1)]
-    [InlineData("ActArmIce", "iceShotDx(Clone)", 3)]
-    [InlineData("WaterCannon", "colliderWaterDX(Clone)", 1)]
-    [InlineData("AirCannon", "colliderAirDX(Clone)", 1)]
-    public void EachChosenWeaponFiresItsShotsTowardTheFacing(string choose, string shot, int count)
+    [InlineData("ActBazooka", null, "rocketRight(Clone)", 1)]
+    [InlineData("ActArmAlien", null, "energyShotDx(Clone)", 1)]
+    [InlineData("ActArmThunder", null, "fireShotDx(Clone)", 1)]
+    [InlineData("ActArmIce", null, "iceShotDx(Clone)", 3)]
+    [InlineData("Sword", "click SwordBlack Shooting", "BlackfireSx(Clone)", 1)]
+    [InlineData("WaterCannon", null, "colliderWaterDX(Clone)", 1)]
+    [InlineData("FireCannon", null, "colliderDX(Clone)", 1)]
+    [InlineData("AirCannon", null, "colliderAirDX(Clone)", 1)]
+    [InlineData("Gatling", "frames 10", "BulletRight(Clone)", 1)]
+    [InlineData("Tesla", null, "colliderAirDX(Clone)", 1)]
+    [InlineData("Axe", "click Axe Shooting", "AxeDx(Clone)", 1)]
+    [InlineData("BlackHole", "click BlackHand Shooting", "BlackHoleShotDx(Clone)", 1)]
+    [InlineData("ActBazooka", "click Wapon_Laser Shooting", "LaserSx(Clone)", 1)]
+    public void EachChosenWeaponFiresItsShots(string choose, string then, string shot, int count)
+    {
+        using var s = InLevel("Level1");
+        s.Do("click InventarioManager " + choose);
+        s.Do(Tap);
+        s.Do("frames 1");
+        if (then != null) s.Do(then, "frames 1");
+        Assert.Equal(count, s.Count(shot));
+    }
+
+    [Fact]
+    public void WithTheAirCannonAFirstFingerTapAlsoFiresTheFireCannonASecondFingerTapDoesNot()
     {
         using var s = InLevel("Level4");
-        s.Do("click InventarioManager " + choose, "touch 0 began 900 500", "frames 1", "touch 0 ended 900 500", "frames 1");
-        Assert.Equal(count, s.Count(shot));
+        s.Do("click InventarioManager AirCannon", "touch 0 began 100 500", "frames 1", "touch 0 stationary 100 500", "touch 1 began 900 500",
+            "frames 1", "touch 0 stationary 100 500", "touch 1 ended 900 500", "frames 1");
+        Assert.Equal(1, s.Component<AirCannon>().i);
+        Assert.Equal(0, s.Component<FireCannon>().i);
+        s.Do("touch 0 ended 100 500", "frames 1");
+        s.Do(Tap);
+        s.Do("frames 1");
+        Assert.Equal(1, s.Component<FireCannon>().i);
+    }
+
+    [Fact]
+    public void ABombKitGivesTwoBombsTheStockStopsAtThreeAndABombIsThrown()
+    {
+        using var s = InLevel("Level4");
+        s.Do(RunRight);
+        s.Do("frames 40", "click PlayerControll AddBullets");
+        Assert.Equal(3, s.Get<int>("ShotRockets", "Bomb"));
+        s.Do("click ShotRockets ShootingBomb", "frames 1");
+        Assert.Equal(1, s.Count("bombDx(Clone)"));
+        Assert.Contains("numberBomb: 2", s.Screen);
+    }
+
+    /// <summary>A rocket takes 4 of the alien's 10 life, a thunder shot kills it at once.</summary>
+    [Theory]
+    [InlineData("ActBazooka", 3)]
+    [InlineData("ActArmThunder", 1)]
+    public void ShotsWearTheAlienDownByTheirTagAndItDiesWithExplosionAndScore(string weapon, int hits)
+    {
+        using var s = InLevel("Level1");
+        s.Do("click InventarioManager " + weapon);
+        for (int i = 1; i < hits; i++) { s.Do(Tap); s.Do("frames 25"); }
+        Assert.Equal(1, s.Count("alien"));
+        s.Do(Tap);
+        for (int frame = 0; frame < 50 && s.Count("alien") == 1; frame++) s.Do("frames 1");
+        Assert.Equal(0, s.Count("alien"));
+        Assert.Contains("scoreLabel: 100", s.Screen);
+        Assert.Equal(1, s.Count("scoreFx(Clone)"));
+        Assert.True(s.Count("explosionFx(Clone)") > 0);
+    }
+
+    [Fact]
+    public void TheDemonThrowsAnAlienWhereItsFlashShows()
+    {
+        using var s = InLevel("Level3");
+        s.Do("frames 400");
+        Assert.Equal(1, s.Count("evilAlien(Clone)"));
     }
 
     [Fact]

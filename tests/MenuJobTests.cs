@@ -58,13 +58,16 @@ public class MenuJobTests
     }
 
     [Fact]
-    public void PlayingALevelSpawnsItAndRunsTheTimer()
+    public void PlayingALevelSpawnsItRunsTheTimerAndTheTimeOutEndsTheGame()
     {
         using var s = new Session().Play("Level5", 50);
         Assert.Equal(1, s.Count("level5(Clone)"));
         Assert.Contains("timeLvl: 179", s.Screen);
-        s.Do("frames 100");
-        Assert.Contains("timeLvl: 177", s.Screen);
+        s.Do("frames 9000");
+        Assert.Equal(GameState.inTheGame, s.Get<GameState>("ManageGame", "currentGameState"));
+        s.Do("frames 150");
+        Assert.Equal(GameState.gameOver, s.Get<GameState>("ManageGame", "currentGameState"));
+        Assert.Contains("  gameOverFinishLive", s.Screen);
     }
 
     [Fact]

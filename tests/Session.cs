@@ -27,10 +27,11 @@ public sealed class Session : IDisposable
         return output.ToString();
     }
 
-    /// <summary>Opens level select, starts the level and plays it for some frames.</summary>
+    /// <summary>Opens level select, ends the comic as its last page does, starts the level and plays it for some frames.</summary>
     public Session Play(string level, int frames)
     {
-        Do("click ManagerMeny StartGame", "click ManagerSelectLevel " + level, "click ManageGame StartGame", "frames " + frames);
+        Do("click ManagerMeny StartGame", "click ManagerSelectLevel " + level, "click ManageGame MenùStart",
+            "click ManageGame StartGame", "frames " + frames);
         return this;
     }
 

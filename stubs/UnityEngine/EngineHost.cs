@@ -184,7 +184,7 @@ namespace UnityEngine
                     Collider2D a = colliders[i], b = colliders[j];
                     if (a.gameObject == b.gameObject || !Touching(a, b)) continue;
                     now.Add((a, b));
-                    if (contacts.Contains((a, b))) continue;
+                    if (Has(contacts, a, b)) continue;
                     if (a.isTrigger || b.isTrigger)
                     {
                         SendToObject(a.gameObject, "OnTriggerEnter2D", b);
@@ -197,7 +197,7 @@ namespace UnityEngine
                     }
                 }
             foreach (var (a, b) in contacts)
-                if (!now.Contains((a, b)) && !a.isTrigger && !b.isTrigger)
+                if (!Has(now, a, b) && !a.isTrigger && !b.isTrigger)
                 {
                     SendToObject(a.gameObject, "OnCollisionExit2D", new Collision2D(b.gameObject));
                     SendToObject(b.gameObject, "OnCollisionExit2D", new Collision2D(a.gameObject));
@@ -205,6 +205,9 @@ namespace UnityEngine
             contacts.Clear();
             contacts.UnionWith(now);
         }
+
+        /// <summary>A pair in either order: the order of the scene walk changes when an object changes parent.</summary>
+        static bool Has(HashSet<(Collider2D, Collider2D)> pairs, Collider2D a, Collider2D b) => pairs.Contains((a, b)) || pairs.Contains((b, a));
 
         /// <summary>Overlapping, or one resting on the other.</summary>
         static bool Touching(Collider2D a, Collider2D b)

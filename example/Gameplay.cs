@@ -68,9 +68,9 @@ public static class Gameplay
         return go;
     }
 
-    static GameObject Rock(string name, Type type)
+    static GameObject TriggerPrefab(string name, string tag, Type type)
     {
-        var go = Prefab(name, "Enemy", type);
+        var go = Prefab(name, tag, type);
         go.AddComponent<Collider2D>().isTrigger = true;
         GameScene.FillTree(go);
         return go;
@@ -126,11 +126,12 @@ public static class Gameplay
             boss.GetComponent<BossAlien>().colorLAb = boss.GetComponent<Renderer>();
             Put(t, "lips", 20, 3, "Enemy", true, typeof(LipsBossAlien));
             Put(t, "eye", 20, 4, "Enemy", true, typeof(AttackWithEye), typeof(Renderer));
-            var laser = Put(t, "bigLaser", 16, 4, "Enemy", false, typeof(BigLaserEnemy), typeof(Renderer)).GetComponent<BigLaserEnemy>();
-            laser.bigLaser = Put(laser.transform, "beam", -8, -3, "destroid", true);
+            // The alien weapon sweeps with its beam; destroying it shows the weapon it leaves.
+            var laser = Put(t, "bigLaser", 16, 1, "Enemy", false, typeof(BigLaserEnemy), typeof(Renderer)).GetComponent<BigLaserEnemy>();
+            laser.bigLaser = Put(laser.transform, "beam", -8, 0, "destroid", true);
             laser.bigLaser.GetComponent<Collider2D>().size = new Vector2(16, 1);
+            laser.weponReward = Put(t, "rewardAlien", 18, 1, "Untagged", true, typeof(RewardAlien));
             Put(t, "water", 6, 0, "Untagged", true, typeof(waterSplash));
-            Put(t, "rewardAlien", 17, 1, "Untagged", true, typeof(RewardAlien));
             Put(t, "finishLvl2", 28, 1, "Untagged", true, typeof(finishLvl2));
             Spawner<Spawner3>(t, "spawner3", 12);
         }
@@ -149,7 +150,7 @@ public static class Gameplay
             Spawner<AlienSpawner2>(t, "spawner2", 16).SetActive(true);
             Focus(t, 2, 4);
             var volcano = Put(t, "volcano", 24, 6, "Enemy", false, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>();
-            volcano.rock = Rock("meteor", typeof(MeteorBehaviour));
+            volcano.rock = TriggerPrefab("meteor", "Enemy", typeof(MeteorBehaviour));
             var lava = Put(t, "lavaWall", -4, 2, "killTrigger", true, typeof(LavaWall), typeof(Animator));
             lava.GetComponent<LavaWall>().cascata = lava.GetComponent<Animator>();
             Put(t, "platform", 26, 2, "movePlattform", false).GetComponent<Collider2D>().size = new Vector2(3, 0.5f);
@@ -167,14 +168,14 @@ public static class Gameplay
             var bean = Walker(t, "enemyBean", 20, typeof(EnemyBeanBehaviour)).GetComponent<EnemyBeanBehaviour>();
             Walker(t, "snowMan", 14, typeof(SnowManBehaviour));
             Walker(t, "worm", 12, typeof(wormBehaviour));
-            Put(t, "rewardIce", 22, 1, "Untagged", true, typeof(RewardIce));
+            bean.bazookaIceWin = TriggerPrefab("rewardIce", "Untagged", typeof(RewardIce));
             bean.ActPart2 = GameScene.Make("part2", t);
             var part2 = bean.ActPart2.transform;
             var passage = Put(part2, "passaggio2Five", 24, 1, "Untagged", true, typeof(Passaggio2Five)).GetComponent<Passaggio2Five>();
             passage.spawner2 = Spawner<AlienSpawner2>(part2, "spawner2", 27);
             passage.limite12 = bean.limite12 = Put(t, "limite12", 23, 2, "Wall", false);
             var foot = Walker(part2, "bigFoot", 28, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>();
-            foot.rock = Rock("rock", typeof(removeRock));
+            foot.rock = TriggerPrefab("rock", "Enemy", typeof(removeRock));
             passage.bossFoot = foot.gameObject;
             foot.gameObject.SetActive(false);
             Focus(part2, 1, 25);

@@ -160,6 +160,20 @@ public class GameplayJobTests
     }
 
     [Fact]
+    public void GatlingBulletsDestroyTheAlienWeaponWhoseRewardGrantsWeapon2()
+    {
+        using var s = InLevel("Level2");
+        Assert.Equal(0, s.Count("rewardAlien"));
+        s.Do("click InventarioManager Gatling");
+        for (int burst = 0; burst < 3; burst++) { s.Do(Tap); s.Do("frames 150"); }
+        Assert.True(s.Get<float>("BigLaserEnemy", "lifeLaser") <= 0);
+        s.Do(RunRight);
+        s.Do("frames 50");
+        Assert.Equal(2, s.Get<int>("PlayerControll", "weapon"));
+        Assert.Equal(1, PlayerPrefs.GetInt("AlienWeapon"));
+    }
+
+    [Fact]
     public void SpawnersBringEnemiesAndKits()
     {
         using var s = InLevel("Level1");

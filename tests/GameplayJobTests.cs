@@ -25,6 +25,9 @@ public class GameplayJobTests
         Assert.Equal(1, s.Count("rocketLeft(Clone)"));
         s.Do("touch 0 began 900 500", "frames 1", "touch 0 ended 900 1200", "frames 10");
         Assert.True(Scene("Player").position.y > 1.5f);
+        s.Do("frames 65");
+        Assert.Equal(0, s.Count("rocketLeft(Clone)"));
+        Assert.Equal(1, s.Count("explosionFx(Clone)"));
     }
 
     [Fact]
@@ -182,6 +185,16 @@ public class GameplayJobTests
         Assert.Equal(1, s.Count("kit(Clone)") + s.Count("kitBomb(Clone)"));
         s.Do("click ItemsSpawner DestroidAllKit", "frames 1");
         Assert.Equal(0, s.Count("kit(Clone)") + s.Count("kitBomb(Clone)"));
+    }
+
+    [Fact]
+    public void TheMultiplanetLevelBringsAStormThatLandsThePlayerOnANewPlanet()
+    {
+        using var s = InLevel("LevelMultiplanet");
+        s.Do("frames 150");
+        Assert.Equal(1, s.Count("planetChunk(Clone)"));
+        Assert.Equal(X("tag1"), X("Player"), 2);
+        Assert.True(s.Get<float>("ManageGame", "infiniteTIme") > 28);
     }
 
     [Fact]

@@ -17,8 +17,8 @@ public static class Gameplay
         VhlExplosion.GetComponent<ExplosionVhlBehaviour>().vhlExplosion = Explosion;
         Score = Prefab("scoreFx", "Untagged", typeof(DurationEffects));
         Effect = Prefab("effectFx", "Untagged", typeof(DurationEffects));
-        Coin = Pickup("coinPickup", typeof(CoinCollectable));
-        Gold = Pickup("goldPickup", typeof(GoldBeanCollect));
+        Coin = TriggerPrefab("coinPickup", "Untagged", typeof(CoinCollectable), typeof(SpriteRenderer));
+        Gold = TriggerPrefab("goldPickup", "Untagged", typeof(GoldBeanCollect), typeof(SpriteRenderer));
 
         Shot("rocket", "Bullet", typeof(RocketRightBehaviour), typeof(RocketLeftBehaviour), 0);
         Shot("bomb", "Bomb", typeof(BombRotationDx), typeof(BombRotationSx), 6, gravity: 1);
@@ -68,18 +68,11 @@ public static class Gameplay
         return go;
     }
 
-    static GameObject TriggerPrefab(string name, string tag, Type type)
+    static GameObject TriggerPrefab(string name, string tag, params Type[] types)
     {
-        var go = Prefab(name, tag, type);
+        var go = Prefab(name, tag, types);
         go.AddComponent<Collider2D>().isTrigger = true;
         GameScene.FillTree(go);
-        return go;
-    }
-
-    static GameObject Pickup(string name, Type type)
-    {
-        var go = Prefab(name, "Untagged", type, typeof(SpriteRenderer));
-        go.AddComponent<Collider2D>().isTrigger = true;
         return go;
     }
 

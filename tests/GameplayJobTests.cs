@@ -177,6 +177,19 @@ public class GameplayJobTests
     }
 
     [Fact]
+    public void TheBeansDeathDropsCoinsAndTheIceWeaponThatThePlayerPicksUp()
+    {
+        using var s = InLevel("Level5");
+        s.Do("click EnemyBeanBehaviour KillEnemy", "frames 1");
+        Assert.Equal(3, s.Count("coinPickup(Clone)"));
+        s.Do(RunRight);
+        s.Do("frames 55");
+        Assert.Contains("coinsLabel: 4", s.Screen);
+        Assert.Equal(4, s.Get<int>("PlayerControll", "weapon"));
+        Assert.Equal(1, PlayerPrefs.GetInt("IceWeapon"));
+    }
+
+    [Fact]
     public void SpawnersBringEnemiesAndKits()
     {
         using var s = InLevel("Level1");

@@ -85,7 +85,7 @@ namespace UnityEngine
         /// <summary>Every object in the scene, active or not, parents before children.</summary>
         public static IEnumerable<GameObject> SceneObjects(GameObject below = null)
         {
-            var stack = new Stack<Transform>(below != null ? new[] { below.transform } : roots.AsEnumerable().Reverse().Select(r => r.transform));
+            var stack = new Stack<Transform>(below is not null ? new[] { below.transform } : roots.AsEnumerable().Reverse().Select(r => r.transform));
             while (stack.Count > 0)
             {
                 var t = stack.Pop();
@@ -103,24 +103,12 @@ namespace UnityEngine
         internal static void Wake(GameObject go)
         {
             if (!loaded) return;
-            foreach (var b in Subtree(go).SelectMany(g => g.GetComponents<MonoBehaviour>()))
+            foreach (var b in SceneObjects(go).ToList().SelectMany(g => g.GetComponents<MonoBehaviour>()))
             {
                 if (b.awoken || !b.gameObject.activeInHierarchy || b.destroyed) continue;
                 b.awoken = true;
                 Send(b, "Awake");
             }
-        }
-
-        static List<GameObject> Subtree(GameObject go)
-        {
-            var list = new List<GameObject>();
-            void Walk(Transform t)
-            {
-                list.Add(t.gameObject);
-                foreach (var child in t.children.ToArray()) Walk(child);
-            }
-            Walk(go.transform);
-            return list;
         }
 
         static void StartPending()
@@ -231,7 +219,7 @@ namespace UnityEngine
                     {
                         if (go.transform.parent != null) go.transform.parent.children.Remove(go.transform);
                         else roots.Remove(go);
-                        foreach (var inner in Subtree(go)) inner.destroyed = true;
+                        foreach (var inner in SceneObjects(go).ToList()) inner.destroyed = true;
                     }
                     else if (obj is Component c) { c.destroyed = true; c.gameObject.components.Remove(c); }
                     obj.destroyed = true;

@@ -214,7 +214,8 @@ public class GameplayJobTests
     public void RunningOverCoinsAndGoldBeansAddsThemToTheHud()
     {
         using var s = InLevel("Level5");
-        s.Do("touch 0 began 100 500", "frames 1", "touch 0 moved 400 500", "frames 35");
+        s.Do(RunRight);
+        s.Do("frames 35");
         Assert.Contains("coinsLabel: 1", s.Screen);
         Assert.Contains("scoreGoldBean: 1", s.Screen);
     }

@@ -73,9 +73,8 @@ public class MenuJobTests
     [Fact]
     public void GameOverShowsAndSavesTotalsAndTenEscapedAliensEndTheGame()
     {
-        using var s = new Session();
-        s.Do("click ManagerMeny StartGame", "click ManagerSelectLevel Level2", "click ManageGame StartGame",
-            "click ManageGame AddCoin", "click ManageGame AddGoldBean", "click ManageGame AddScore");
+        using var s = new Session().Play("Level2", 0);
+        s.Do("click ManageGame AddCoin", "click ManageGame AddGoldBean", "click ManageGame AddScore");
         for (int i = 0; i < 9; i++) s.Do("click ManageGame AddAlienEscape");
         Assert.Equal(GameState.inTheGame, s.Get<GameState>("ManageGame", "currentGameState"));
         s.Do("click ManageGame AddAlienEscape", "frames 1");
@@ -93,9 +92,8 @@ public class MenuJobTests
     [Fact]
     public void ReachingTheFinishWinsUnlocksTheNextLevelAndFiresFireworks()
     {
-        using var s = new Session();
-        s.Do("click ManagerMeny StartGame", "click ManagerSelectLevel Level1", "click ManageGame StartGame", "frames 5",
-            "touch 0 began 100 500", "frames 1", "touch 0 moved 400 500", "frames 100");
+        using var s = new Session().Play("Level1", 5);
+        s.Do("touch 0 began 100 500", "frames 1", "touch 0 moved 400 500", "frames 100");
         Assert.Equal(GameState.winLevel, s.Get<GameState>("ManageGame", "currentGameState"));
         Assert.Contains("[finishLevel]", s.Screen);
         Assert.Equal(2, PlayerPrefs.GetInt("UnlockedLevel"));
@@ -108,9 +106,8 @@ public class MenuJobTests
     [Fact]
     public void TheRecordOnlyRises()
     {
-        using var s = new Session();
-        s.Do("click ManagerMeny StartGame", "click ManagerSelectLevel Level1", "click ManageGame StartGame",
-            "click ManageGame AddScore", "click ManageGame GameOver", "click ManageGame MenùStart",
+        using var s = new Session().Play("Level1", 0);
+        s.Do("click ManageGame AddScore", "click ManageGame GameOver", "click ManageGame MenùStart",
             "click ManageGame RipetiLvl", "click ManageGame StartGame", "click ManageGame GameOver", "frames 1");
         Assert.Equal(100, PlayerPrefs.GetInt("Record"));
         Assert.Contains("scoreLabel: 0", s.Screen);

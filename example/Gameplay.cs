@@ -123,7 +123,7 @@ public static class Gameplay
             var laser = Put(t, "bigLaser", 16, 1, "Enemy", false, typeof(BigLaserEnemy), typeof(Renderer)).GetComponent<BigLaserEnemy>();
             laser.bigLaser = Put(laser.transform, "beam", -8, 0, "destroid", true);
             laser.bigLaser.GetComponent<Collider2D>().size = new Vector2(16, 1);
-            laser.weponReward = Put(t, "rewardAlien", 18, 1, "Untagged", true, typeof(RewardAlien));
+            laser.weponReward = Put(t, "rewardAlien", 14, 1, "Untagged", true, typeof(RewardAlien));
             Put(t, "water", 6, 0, "Untagged", true, typeof(waterSplash));
             Put(t, "finishLvl2", 28, 1, "Untagged", true, typeof(finishLvl2));
             Spawner<Spawner3>(t, "spawner3", 12);

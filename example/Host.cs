@@ -25,6 +25,12 @@ public class Host
     {
         var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0 || words[0].StartsWith("#")) return;
+        try { Execute(words, line); }
+        catch (Exception e) when (e is ArgumentException || e is MissingMethodException) { Console.WriteLine(e.Message); }
+    }
+
+    void Execute(string[] words, string line)
+    {
         switch (words[0])
         {
             case "frames":

@@ -190,6 +190,29 @@ public class GameplayJobTests
     }
 
     [Fact]
+    public void Level5sBossesStandOnTheGroundAndShotsWearTheBeanDownUntilItOpensPart2()
+    {
+        using var s = InLevel("Level5");
+        s.Do("frames 50");
+        Assert.Equal(0f, s.Component<SnowManBehaviour>().GetComponent<Collider2D>().Bounds.minY, 2);
+        Assert.Equal(0f, s.Component<EnemyBeanBehaviour>().GetComponent<Collider2D>().Bounds.minY, 2);
+        s.Do("click InventarioManager ActArmThunder");
+        s.Component<PlayerControll>().transform.position = new Vector3(-5, 1); // by the wall: the bean is always ahead
+        for (int shot = 0; shot < 300 && s.Count("enemyBean") == 1; shot++) { s.Do(Tap); s.Do("frames 5"); }
+        Assert.Equal(0, s.Count("enemyBean"));
+        Assert.Equal(1, s.Count("part2"));
+    }
+
+    [Fact]
+    public void Limite12StopsThePlayerWhileTheBeanLives()
+    {
+        using var s = InLevel("Level5");
+        s.Do(RunRight);
+        s.Do("frames 150");
+        Assert.Equal(X("limite12") - 1, X("Player"), 2);
+    }
+
+    [Fact]
     public void SpawnersBringEnemiesAndKits()
     {
         using var s = InLevel("Level1");

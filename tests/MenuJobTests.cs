@@ -63,11 +63,25 @@ public class MenuJobTests
         using var s = new Session().Play("Level5", 50);
         Assert.Equal(1, s.Count("level5(Clone)"));
         Assert.Contains("timeLvl: 179", s.Screen);
+        s.Component<PlayerControll>().lifePlayer = 100000; // the level's enemies would end the game first
         s.Do("frames 9000");
         Assert.Equal(GameState.inTheGame, s.Get<GameState>("ManageGame", "currentGameState"));
         s.Do("frames 150");
         Assert.Equal(GameState.gameOver, s.Get<GameState>("ManageGame", "currentGameState"));
         Assert.Contains("  gameOverFinishLive", s.Screen);
+    }
+
+    [Fact]
+    public void ABiteWhileTheDeathExplosionRunsEndsTheGameTwiceAndTheGameGoesOn()
+    {
+        using var s = new Session().Play("Level1", 5);
+        s.Component<PlayerControll>().lifePlayer = 1;
+        var errors = s.Do("click PlayerControll Alienhit", "frames 50", "click PlayerControll Alienhit", "frames 120");
+        Assert.Contains("ArgumentOutOfRangeException", errors);
+        Assert.Equal(GameState.gameOver, s.Get<GameState>("ManageGame", "currentGameState"));
+        Assert.Contains("  gameOverFinishLive", s.Do("screen"));
+        s.Do("click ManageGame MainMenù", "frames 1");
+        Assert.Contains("[mainMenu]", s.Screen);
     }
 
     [Fact]

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's player loop: the part of the engine that a host program drives.
 // It keeps the scene, sends the messages (Awake, Start, Update, trigger and collision calls) by name,
-// runs a plain 2D physics step and removes destroyed objects at the end of each frame.
+// runs a plain 2D physics step (gravity, and solid boxes pushing bodies out) and removes destroyed objects at the end of each frame.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -78,7 +78,7 @@ namespace UnityEngine
                 ?? throw new MissingMethodException(target.GetType().Name, method);
             var converted = args.Select((a, i) => Convert.ChangeType(a, m.GetParameters()[i].ParameterType)).ToArray();
             try { return m.Invoke(target, converted); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            catch (TargetInvocationException e) { LogError(e, target, method); return null; }
             finally { FlushDestroyed(); }
         }
 
@@ -133,8 +133,12 @@ namespace UnityEngine
             }
             if (m == null) return;
             try { m.Invoke(target, args); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            catch (TargetInvocationException e) { LogError(e, target, message); }
         }
+
+        /// <summary>A script's error goes to the console, as the engine's does, and the engine goes on.</summary>
+        static void LogError(TargetInvocationException e, Component target, string method) =>
+            Console.WriteLine(e.InnerException.GetType().Name + ": " + e.InnerException.Message + " in " + target.GetType().Name + "." + method);
 
         static void SendToObject(GameObject go, string message, object arg)
         {
@@ -150,18 +154,24 @@ namespace UnityEngine
             {
                 body.velocity += new Vector2(0, -Gravity * body.gravityScale * Time.deltaTime);
                 var t = body.transform;
-                float fromY = t.position.y;
                 t.position = t.position + (Vector3)(body.velocity * Time.deltaTime);
                 var own = body.GetComponent<Collider2D>();
-                if (own == null || own.isTrigger || !own.enabled || body.velocity.y > 0) continue;
-                foreach (var ground in colliders)
+                if (own == null || own.isTrigger || !own.enabled) continue;
+                foreach (var solid in colliders)
                 {
-                    if (ground.isTrigger || ground.gameObject == body.gameObject || !own.Overlaps(ground)) continue;
-                    var g = ground.Bounds; var b = own.Bounds;
-                    float halfHeight = (b.maxY - b.minY) / 2;
-                    if (fromY - halfHeight < g.maxY - 0.05f) continue;
-                    t.position = new Vector3(t.position.x, g.maxY + halfHeight, t.position.z);
-                    body.velocity = new Vector2(body.velocity.x, 0);
+                    if (solid.isTrigger || solid.GetComponent<Rigidbody2D>() != null || IsBelow(solid.transform, t) || !own.Overlaps(solid)) continue;
+                    var s = solid.Bounds; var b = own.Bounds;
+                    float centreX = (b.minX + b.maxX) / 2, centreY = (b.minY + b.maxY) / 2;
+                    if (centreY > s.maxY)
+                    {
+                        t.position += new Vector3(0, s.maxY - b.minY);
+                        if (body.velocity.y < 0) body.velocity = new Vector2(body.velocity.x, 0);
+                    }
+                    else
+                    {
+                        t.position += new Vector3(centreX < (s.minX + s.maxX) / 2 ? s.minX - b.maxX : s.maxX - b.minX, 0);
+                        body.velocity = new Vector2(0, body.velocity.y);
+                    }
                 }
             }
 
@@ -193,6 +203,9 @@ namespace UnityEngine
             contacts.Clear();
             contacts.UnionWith(now);
         }
+
+        /// <summary>The object itself or one of its children: a body's own parts don't push it.</summary>
+        static bool IsBelow(Transform t, Transform parent) => t != null && (t == parent || IsBelow(t.parent, parent));
 
         /// <summary>A pair in either order: the order of the scene walk changes when an object changes parent.</summary>
         static bool Has(HashSet<(Collider2D, Collider2D)> pairs, Collider2D a, Collider2D b) => pairs.Contains((a, b)) || pairs.Contains((b, a));

@@ -183,7 +183,7 @@ public static class GameScene
         foreach (var name in new[] { "postion1", "postion2", "postion3", "postion4" })
             Set(meny, name, Make(name, menuCanvas.transform).transform);
 
-        Gameplay.Extras(tutorialZone, screenGame.transform, playerControll.groundLayerMask);
+        Gameplay.Extras(tutorialZone, screenGame.transform, playerControll.groundLayerMask, managerTutorial.comandi);
         FillTree(null);
     }
 
@@ -204,7 +204,7 @@ public static class GameScene
         var trigger = finish.AddComponent<Collider2D>();
         trigger.isTrigger = true;
         trigger.size = new Vector2(1, 4);
-        Gameplay.Fill(level, number);
+        Gameplay.Fill(level, number, finish);
         return level;
     }
 
@@ -254,7 +254,7 @@ public static class GameScene
             if (field.GetValue(owner) is UnityEngine.Object o && o != null) continue;
             Type type = field.FieldType;
             object value = null;
-            var effect = EffectFor(field.Name);
+            var effect = Switched.Contains(owner.GetType().Name + "." + field.Name) ? null : EffectFor(field.Name);
             if (type == typeof(GameObject) && effect != null) value = effect;
             else if (type == typeof(GameObject))
                 value = owner is LanguageController || field.Name == "text" ? Label(field.Name, owner.transform).gameObject : Make(field.Name, owner.transform);
@@ -265,6 +265,9 @@ public static class GameScene
             if (value != null) field.SetValue(owner, value);
         }
     }
+
+    /// <summary>Effect fields that their code turns on and off rather than spawns: each gets its own object.</summary>
+    static readonly string[] Switched = { "BigLaserEnemy.smokeOfDestroid", "BossFox.smokeSvanish", "BIgFootBehaviour.monsterExplosion" };
 
     /// <summary>The effect or pickup prefab that a prefab field of this name spawns.</summary>
     static GameObject EffectFor(string field)

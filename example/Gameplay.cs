@@ -84,7 +84,7 @@ public static class Gameplay
     }
 
     /// <summary>What each level holds, grouped as the classes' own fields and the instruction panels suggest.</summary>
-    public static void Fill(GameObject level, int number)
+    public static void Fill(GameObject level, int number, GameObject finish)
     {
         var t = level.transform;
         Put(t, "coin", 8, 1, "Untagged", true, typeof(CoinCollectable), typeof(SpriteRenderer));
@@ -101,32 +101,41 @@ public static class Gameplay
             Walker(t, "alien", 14, typeof(AlienBehaviour));
             var vhl = Walker(t, "alienVhl", 26, typeof(AlienVhlBehaviour)).GetComponent<AlienVhlBehaviour>();
             vhl.pistol = GameScene.Make("pistol", vhl.transform, typeof(Wapon_Laser));
+            vhl.alienExplosion = VhlExplosion;
             Flyer(t, "ufo", 12, 6, "ufoEnemy", typeof(UfoBehaviour));
-            var boss = Flyer(t, "bossUfo", 20, 7, "ufoEnemy", typeof(ufoBehaviour), typeof(Animator)).GetComponent<ufoBehaviour>();
+            // The boss UFO hangs low enough for the player's shots; the exit shows in its purple light.
+            var boss = Flyer(t, "bossUfo", 20, 1.5f, "ufoEnemy", typeof(ufoBehaviour), typeof(Animator)).GetComponent<ufoBehaviour>();
             boss.movimemntUfo = boss.GetComponent<Animator>();
             boss.spawner2 = Spawner<AlienSpawner2>(t, "spawner2", 22);
+            boss.lightPurple = GameScene.Make("lightPurple", t);
+            finish.transform.parent = boss.lightPurple.transform;
             var light = Put(t, "alienLight", 16, 5, "Untagged", true, typeof(AlienLightSpawner1), typeof(LightSpawn), typeof(LightRaycast));
             light.GetComponent<AlienLightSpawner1>().allAliens.Add(WalkerPrefab("lightAlien", typeof(AlienBehaviour)));
             boss.arrowFnshLvl = Put(t, "arrowFinishLevel", 24, 1, "Untagged", true, typeof(ActArrowFLvl));
-            Put(t, "eliminaGameObject", 26, 1, "Untagged", true, typeof(eliminaGameObejct));
+            boss.arrowFnshLvl.SetActive(false);
         }
         if (number == 2)
         {
             var focus = Put(t, "bossAlienFocus", 0, 0, "Untagged", true, typeof(BossAlienFocus)).GetComponent<BossAlienFocus>();
-            for (int i = 0; i < 6; i++) focus.allfocus.Add(Put(t, "focus" + i, 2 + 3 * i, 1, "Focus", true, typeof(focus)).GetComponent<focus>());
+            for (int i = 0; i < 6; i++)
+            {
+                focus.allfocus.Add(Put(t, "focus" + i, 2 + 3 * i, 1, "Focus", true, typeof(focus)).GetComponent<focus>());
+                focus.allfocus[i].a = i + 1;
+            }
             focus.currentActFocus.Add(focus.allfocus[0]);
             var boss = Walker(t, "bossAlien", 20, typeof(BossAlien), typeof(Renderer));
             boss.GetComponent<BossAlien>().colorLAb = boss.GetComponent<Renderer>();
+            boss.GetComponent<BossAlien>().colliderFinish = finish; // finishLvl2 sits behind it, shown with it
             Put(t, "lips", 20, 3, "Enemy", true, typeof(LipsBossAlien));
             Put(t, "eye", 20, 4, "Enemy", true, typeof(AttackWithEye), typeof(Renderer));
             // The alien weapon sweeps with its beam; destroying it shows the weapon it leaves.
-            var laser = Put(t, "bigLaser", 16, 1, "Enemy", false, typeof(BigLaserEnemy), typeof(Renderer)).GetComponent<BigLaserEnemy>();
+            var laser = Put(t, "bigLaser", 16, 1, "Enemy", true, typeof(BigLaserEnemy), typeof(Renderer)).GetComponent<BigLaserEnemy>();
             laser.bigLaser = Put(laser.transform, "beam", -8, 0, "destroid", true);
             laser.bigLaser.GetComponent<Collider2D>().size = new Vector2(16, 1);
-            laser.weponReward = Put(t, "rewardAlien", 14, 1, "Untagged", true, typeof(RewardAlien));
+            laser.weponReward = Put(t, "rewardAlien", 18, 1, "Untagged", true, typeof(RewardAlien));
+            Put(t, "eliminaGameObject", 12, 1, "Untagged", true, typeof(eliminaGameObejct));
             Put(t, "water", 6, 0, "Untagged", true, typeof(waterSplash));
-            Put(t, "finishLvl2", 28, 1, "Untagged", true, typeof(finishLvl2));
-            Spawner<Spawner3>(t, "spawner3", 12);
+            Put(finish.transform, "finishLvl2", 4, 0, "Untagged", true, typeof(finishLvl2));
         }
         if (number == 3)
         {
@@ -143,16 +152,22 @@ public static class Gameplay
             Spawner<AlienSpawner2>(t, "spawner2", 16).SetActive(true);
             Focus(t, 2, 4);
             var volcano = Put(t, "volcano", 24, 6, "Enemy", false, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>();
+            volcano.gameObject.AddComponent<Rigidbody2D>().gravityScale = 0;
             volcano.rock = TriggerPrefab("meteor", "Enemy", typeof(MeteorBehaviour));
+            volcano.boccaDaFuoco = GameScene.Make("boccaDaFuoco", volcano.transform).transform;
+            volcano.boccaDaFuoco.localPosition = new Vector3(-1.5f, 0);
             var lava = Put(t, "lavaWall", -4, 2, "killTrigger", true, typeof(LavaWall), typeof(Animator));
             lava.GetComponent<LavaWall>().cascata = lava.GetComponent<Animator>();
-            Put(t, "platform", 26, 2, "movePlattform", false).GetComponent<Collider2D>().size = new Vector2(3, 0.5f);
+            Put(t, "platform", 26, 3, "movePlattform", false).GetComponent<Collider2D>().size = new Vector2(3, 0.5f);
         }
         if (number == 4)
         {
             // The fox's lightning strikes ahead of it.
             var fox = Walker(t, "bossFox", 20, typeof(BossFox)).GetComponent<BossFox>();
             fox.flashAttack = Put(fox.transform, "lightning", -8, 0, "FlashEnemy", true, typeof(Animator)).GetComponent<Animator>();
+            fox.spawner = Spawner<AlienSpawner2>(t, "spawner", 10);
+            fox.spawner2 = Spawner<AlienSpawner2>(t, "spawner2", 26);
+            fox.spawner3 = Spawner<Spawner3>(t, "spawner3", 16);
             Put(t, "bloodSpawn", 20, 3, "Untagged", true, typeof(BloodSpawn)).GetComponent<BloodSpawn>().allBlood.AddRange(new[] { Effect, Effect, Effect, Effect, Effect });
         }
         if (number == 5)
@@ -165,27 +180,33 @@ public static class Gameplay
             bean.ActPart2 = GameScene.Make("part2", t);
             var part2 = bean.ActPart2.transform;
             var passage = Put(part2, "passaggio2Five", 24, 1, "Untagged", true, typeof(Passaggio2Five)).GetComponent<Passaggio2Five>();
-            passage.spawner2 = Spawner<AlienSpawner2>(part2, "spawner2", 27);
+            passage.spawner2 = bean.spawner2 = Spawner<AlienSpawner2>(part2, "spawner2", 27);
+            bean.spawner1 = Spawner<AlienSpawner2>(t, "spawner1", 16);
             passage.limite12 = bean.limite12 = Put(t, "limite12", 23, 2, "Wall", false);
             var foot = Walker(part2, "bigFoot", 28, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>();
             foot.rock = TriggerPrefab("rock", "Enemy", typeof(removeRock));
             passage.bossFoot = foot.gameObject;
             foot.gameObject.SetActive(false);
             Focus(part2, 1, 25);
+            finish.transform.parent = part2;
         }
         if (number == 6)
         {
             Put(t, "tag1", 0, 2, "tag1", true);
+            // Each planet a storm brings carries the next storm timer, firing before the 32 s run out.
             var storms = Put(t, "ininitoLvl", 0, 0, "Untagged", true, typeof(IninitoLvl)).GetComponent<IninitoLvl>();
             var chunk = Prefab("planetChunk", "Untagged");
             Ground(chunk.transform, 0, 60);
             Walker(chunk.transform, "alien", 10, typeof(AlienBehaviour));
+            var next = Put(chunk.transform, "ininitoLvl", 0, 0, "Untagged", true, typeof(IninitoLvl)).GetComponent<IninitoLvl>();
+            next.lifeExplosion = 28;
             GameScene.FillTree(chunk);
             for (int i = 2; i <= 5; i++)
             {
                 var storm = Prefab("storm" + i, "Untagged", typeof(NewLvl));
                 storm.GetComponent<NewLvl>().Livello = chunk;
                 typeof(IninitoLvl).GetField("storm" + i).SetValue(storms, storm);
+                typeof(IninitoLvl).GetField("storm" + i).SetValue(next, storm);
             }
         }
         GameScene.FillTree(level);
@@ -225,20 +246,25 @@ public static class Gameplay
         ground.GetComponent<Collider2D>().size = new Vector2(width, 1);
     }
 
-    static GameObject Walker(Transform parent, string name, float x, params Type[] types)
-    {
-        var go = Put(parent, name, x, 1, "Enemy", false, types);
-        go.AddComponent<Rigidbody2D>();
-        go.GetComponent<Collider2D>().size = new Vector2(1, 2);
-        return go;
-    }
+    static GameObject Walker(Transform parent, string name, float x, params Type[] types) =>
+        WalkerBody(Put(parent, name, x, 1, "Enemy", false, types));
 
     static GameObject WalkerPrefab(string name, params Type[] types)
     {
         var go = Prefab(name, "Enemy", types);
+        go.AddComponent<Collider2D>();
+        GameScene.FillTree(WalkerBody(go));
+        return go;
+    }
+
+    /// <summary>A body with a solid box that stands on the ground, and a wider trigger box that meets walls, shots and the player.</summary>
+    static GameObject WalkerBody(GameObject go)
+    {
         go.AddComponent<Rigidbody2D>();
-        go.AddComponent<Collider2D>().size = new Vector2(1, 2);
-        GameScene.FillTree(go);
+        go.GetComponent<Collider2D>().size = new Vector2(1, 2);
+        var trigger = go.AddComponent<Collider2D>();
+        trigger.isTrigger = true;
+        trigger.size = new Vector2(1.2f, 2);
         return go;
     }
 
@@ -271,7 +297,7 @@ public static class Gameplay
     }
 
     /// <summary>The tutorial set on its platform, and the joystick player.</summary>
-    public static void Extras(GameObject tutorialZone, Transform screenGame, LayerMask ground)
+    public static void Extras(GameObject tutorialZone, Transform screenGame, LayerMask ground, List<GameObject> hints)
     {
         var t = tutorialZone.transform;
         t.position = new Vector3(100, 0);
@@ -283,8 +309,17 @@ public static class Gameplay
         tutorial.groundLayerMask = ground;
         tutorial.bazooka = GameScene.Make("bazooka", player.transform, typeof(BazookaShot));
         tutorial.bazooka.GetComponent<BazookaShot>().player = player;
-        Put(t, "colliderSkip", 6, 1, "Untagged", true, typeof(ColliderSkip));
-        Put(t, "colliderSkip2", 12, 1, "Untagged", true, typeof(ColliderSkip2));
+        // The triggers switch the tutorial canvas's hints: 0 and 1 show at its start, 2 to 5 after them.
+        var skip = Put(t, "colliderSkip", 6, 1, "Untagged", true, typeof(ColliderSkip)).GetComponent<ColliderSkip>();
+        skip.DXFalse = hints[0]; skip.othePanelFalse = hints[1]; skip.frecciaSXTrue = hints[2]; skip.SXTrue = hints[3];
+        var skip2 = Put(t, "colliderSkip2", 12, 1, "Untagged", true, typeof(ColliderSkip2)).GetComponent<ColliderSkip2>();
+        skip2.SXFalse = hints[2]; skip2.otherPanelFasle = hints[3]; skip2.frecciaJumpTrue = hints[4]; skip2.panelJumpTrue = hints[5];
+        var jump = Put(t, "jumpPlatform", 16, 3, "ground", false, typeof(AlienLightSpawner1));
+        jump.layer = GameScene.GroundLayer;
+        jump.GetComponent<Collider2D>().size = new Vector2(3, 0.5f);
+        jump.GetComponent<AlienLightSpawner1>().allAliens.Add(WalkerPrefab("tutorialAlien", typeof(AlienBehaviour)));
+        jump.SetActive(false);
+        skip2.piattaformaSaltoTrue = jump;
 
         var player2 = GameScene.Make("Player2", null, typeof(Rigidbody2D));
         player2.AddComponent<Collider2D>().size = new Vector2(1, 2);

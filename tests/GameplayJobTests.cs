@@ -1,6 +1,7 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Session;
 
 /// <summary>Jobs 7 to 14 and 23: the player, weapons, enemies, bosses, spawners, pickups and the tutorial.</summary>
 public class GameplayJobTests
@@ -9,8 +10,6 @@ public class GameplayJobTests
 
     static Transform Scene(string name) => EngineHost.SceneObjects().First(g => g.name == name).transform;
     static float X(string name) => Scene(name).position.x;
-    static readonly string[] RunRight = { "touch 0 began 100 500", "frames 1", "touch 0 moved 400 500" };
-    static readonly string[] Tap = { "touch 0 began 900 500", "frames 1", "touch 0 ended 900 500" };
 
     [Fact]
     public void SwipesRunAndTurnAnUpSwipeJumpsAndATapFiresTheWeapon()
@@ -231,6 +230,31 @@ public class GameplayJobTests
         Assert.Equal(1, s.Count("planetChunk(Clone)"));
         Assert.Equal(X("tag1"), X("Player"), 2);
         Assert.True(s.Get<float>("ManageGame", "infiniteTIme") > 28);
+        s.Do("frames 1520");
+        Assert.Equal(2, s.Count("planetChunk(Clone)"));
+        Assert.Equal(GameState.inTheGame, s.Get<GameState>("ManageGame", "currentGameState"));
+    }
+
+    [Fact]
+    public void TheFoxsThreeSpawnersBringAliens()
+    {
+        using var s = InLevel("Level4");
+        s.Do("frames 260");
+        foreach (var alien in new[] { "spawnerAlien(Clone)", "spawner2Alien(Clone)", "spawner3Alien(Clone)" })
+            Assert.Equal(1, s.Count(alien));
+    }
+
+    [Fact]
+    public void TheVehicleAlienBitesOnContactAndItsDeathSpawnsTheVehicleExplosion()
+    {
+        using var s = InLevel("Level1");
+        s.Component<PlayerControll>().transform.position = Scene("alienVhl").position;
+        Assert.Contains("mozzicando", s.Do("frames 2"));
+        s.Do("click AlienVhlBehaviour KillEnemy", "frames 1");
+        Assert.Equal(1, s.Count("vhlExplosionFx(Clone)"));
+        s.Do("frames 25");
+        Assert.Equal(0, s.Count("vhlExplosionFx(Clone)"));
+        Assert.True(s.Count("explosionFx(Clone)") > 0);
     }
 
     [Fact]
@@ -257,5 +281,20 @@ public class GameplayJobTests
         Assert.Equal(1, s.Count("bombSx(Clone)"));
         s.Do("click ManagerTutorial ExitTutorial", "frames 1");
         Assert.Contains("[mainMenu]", s.Screen);
+    }
+
+    [Fact]
+    public void TheTutorialsTriggersShowTheirHintsAndTheJumpPlatformSpawnsAnAlien()
+    {
+        using var s = new Session();
+        s.Do("click ManagerMeny Tutorail", "frames 2");
+        s.Do(RunRight);
+        s.Do("frames 80");
+        Assert.Contains("  comando2\n  comando3\n", s.Screen.Replace("\r", ""));
+        s.Do("frames 80");
+        Assert.Contains("  comando4\n  comando5\n", s.Screen.Replace("\r", ""));
+        Assert.DoesNotContain("comando2", s.Screen);
+        Assert.Equal(1, s.Count("jumpPlatform"));
+        Assert.Equal(1, s.Count("tutorialAlien(Clone)"));
     }
 }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using static Session;
 
 /// <summary>Jobs 1 to 6: menus, level select, comic, playing, game over and winning a level.</summary>
 public class MenuJobTests
@@ -104,10 +105,17 @@ public class MenuJobTests
     }
 
     [Fact]
-    public void ReachingTheFinishWinsUnlocksTheNextLevelAndFiresFireworks()
+    public void Level1IsWonOnlyOnceTheUfoFallsAndItsArrowIsTouchedAndTheWinUnlocksLevel2()
     {
         using var s = new Session().Play("Level1", 5);
-        s.Do("touch 0 began 100 500", "frames 1", "touch 0 moved 400 500", "frames 100");
+        s.Do(RunRight);
+        s.Do("frames 100", "touch 0 ended 400 500", "frames 1");
+        Assert.Equal(GameState.inTheGame, s.Get<GameState>("ManageGame", "currentGameState"));
+        s.Component<PlayerControll>().transform.position = new Vector3(0, 1);
+        s.Do("click InventarioManager ActArmThunder");
+        for (int shot = 0; shot < 100 && s.Count("arrowFinishLevel") == 0; shot++) { s.Do(Tap); s.Do("frames 20"); }
+        s.Do(RunRight);
+        s.Do("frames 100");
         Assert.Equal(GameState.winLevel, s.Get<GameState>("ManageGame", "currentGameState"));
         Assert.Contains("[finishLevel]", s.Screen);
         Assert.Equal(2, PlayerPrefs.GetInt("UnlockedLevel"));
@@ -115,6 +123,21 @@ public class MenuJobTests
         using var next = s.Restart();
         next.Do("click ManagerMeny StartGame", "frames 1");
         Assert.Contains("  level2", next.Screen);
+    }
+
+    [Fact]
+    public void Level2IsWonOnlyOnceTheBossAlienDiesAndTheWinUnlocksLevel3()
+    {
+        using var s = new Session().Play("Level2", 5);
+        s.Do(RunRight);
+        s.Do("frames 100");
+        Assert.Equal(GameState.inTheGame, s.Get<GameState>("ManageGame", "currentGameState"));
+        s.Do("touch 0 ended 400 500", "click BossAlien KillEnemy", "frames 1");
+        s.Component<PlayerControll>().transform.position = new Vector3(0, 1);
+        s.Do(RunRight);
+        s.Do("frames 100");
+        Assert.Equal(GameState.winLevel, s.Get<GameState>("ManageGame", "currentGameState"));
+        Assert.Equal(3, PlayerPrefs.GetInt("UnlockedLevel"));
     }
 
     [Fact]

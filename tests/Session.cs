@@ -6,6 +6,10 @@ using UnityEngine;
 /// <summary>A start of the game through the host, with its own prefs file, driven by host events.</summary>
 public sealed class Session : IDisposable
 {
+    /// <summary>A right swipe on the left half, which runs the player right; a tap on the right half, which fires.</summary>
+    public static readonly string[] RunRight = { "touch 0 began 100 500", "frames 1", "touch 0 moved 400 500" },
+        Tap = { "touch 0 began 900 500", "frames 1", "touch 0 ended 900 500" };
+
     public readonly string Prefs;
     public Host Host { get; private set; }
 

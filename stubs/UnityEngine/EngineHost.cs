@@ -17,7 +17,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> roots = new List<GameObject>();
         internal static readonly List<Object> pendingDestroy = new List<Object>();
         internal static bool quitRequested, loaded;
-        static readonly HashSet<(Collider2D, Collider2D)> contacts = new HashSet<(Collider2D, Collider2D)>();
+        static readonly HashSet<(GameObject, GameObject, bool)> contacts = new HashSet<(GameObject, GameObject, bool)>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
         public static bool QuitRequested => quitRequested;
@@ -175,15 +175,18 @@ namespace UnityEngine
                 }
             }
 
-            var now = new HashSet<(Collider2D, Collider2D)>();
+            // Contacts are kept per pair of objects: two boxes of one object meet another object once.
+            var now = new HashSet<(GameObject, GameObject, bool)>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
                     Collider2D a = colliders[i], b = colliders[j];
                     if (a.gameObject == b.gameObject || !Touching(a, b)) continue;
-                    now.Add((a, b));
-                    if (Has(contacts, a, b)) continue;
-                    if (a.isTrigger || b.isTrigger)
+                    var pair = (a.gameObject, b.gameObject, a.isTrigger || b.isTrigger);
+                    if (Has(now, pair)) continue;
+                    now.Add(pair);
+                    if (Has(contacts, pair)) continue;
+                    if (pair.Item3)
                     {
                         SendToObject(a.gameObject, "OnTriggerEnter2D", b);
                         SendToObject(b.gameObject, "OnTriggerEnter2D", a);
@@ -194,11 +197,11 @@ namespace UnityEngine
                         SendToObject(b.gameObject, "OnCollisionEnter2D", new Collision2D(a.gameObject));
                     }
                 }
-            foreach (var (a, b) in contacts)
-                if (!Has(now, a, b) && !a.isTrigger && !b.isTrigger)
+            foreach (var (a, b, trigger) in contacts)
+                if (!trigger && !Has(now, (a, b, trigger)))
                 {
-                    SendToObject(a.gameObject, "OnCollisionExit2D", new Collision2D(b.gameObject));
-                    SendToObject(b.gameObject, "OnCollisionExit2D", new Collision2D(a.gameObject));
+                    SendToObject(a, "OnCollisionExit2D", new Collision2D(b));
+                    SendToObject(b, "OnCollisionExit2D", new Collision2D(a));
                 }
             contacts.Clear();
             contacts.UnionWith(now);
@@ -208,7 +211,8 @@ namespace UnityEngine
         static bool IsBelow(Transform t, Transform parent) => t != null && (t == parent || IsBelow(t.parent, parent));
 
         /// <summary>A pair in either order: the order of the scene walk changes when an object changes parent.</summary>
-        static bool Has(HashSet<(Collider2D, Collider2D)> pairs, Collider2D a, Collider2D b) => pairs.Contains((a, b)) || pairs.Contains((b, a));
+        static bool Has(HashSet<(GameObject, GameObject, bool)> pairs, (GameObject a, GameObject b, bool trigger) p) =>
+            pairs.Contains(p) || pairs.Contains((p.b, p.a, p.trigger));
 
         /// <summary>Overlapping, or one resting on the other.</summary>
         static bool Touching(Collider2D a, Collider2D b)

@@ -249,8 +249,7 @@ public class InventarioManager : MonoBehaviour
     {
         inventario.enabled = false;
 
-        // Time.timeScale is not changed here. If this runs from the open inventory, the main menu
-        // starts with time still at 0.
+        Time.timeScale = 1.0f;
         ManageGame.manager.MainMenù();
         ManageGame.manager.DestroyLvl();
 

@@ -189,6 +189,7 @@ public class ManagerAnime : MonoBehaviour
             {
                 //enable the scene alien the room
 
+                allPageAnime[5].SetActive(false);
                 ManageGame.manager.MenùStart();
             }
         }

@@ -56,6 +56,9 @@ public class MenuJobTests
         Assert.Contains("  panelTutorial2", s.Screen);
         s.Do("click ManageGame SkipTutorial");
         Assert.DoesNotContain("panelTutorial", s.Screen);
+        s.Do("click ManageGame MainMenù", "click ManagerMeny StartGame", "click ManagerSelectLevel Level1", "frames 10");
+        Assert.Contains("  page1", s.Screen);
+        Assert.DoesNotContain("page6", s.Screen);
     }
 
     [Fact]

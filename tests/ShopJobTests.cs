@@ -53,6 +53,15 @@ public class ShopJobTests
     }
 
     [Fact]
+    public void LeavingFromTheOpenInventoryLetsTheNextLevelsComicRun()
+    {
+        using var s = new Session().Play("Level1", 5);
+        s.Do("click InventarioManager ActInventario", "frames 1", "click InventarioManager ExitinTHeGame",
+            "click ManagerMeny StartGame", "click ManagerSelectLevel Level1", "frames 310");
+        Assert.Contains("  page2", s.Screen);
+    }
+
+    [Fact]
     public void ShopBuysWithEnoughCoinsOrGoldOnlyAndShowsOwnedItemsNextStart()
     {
         using var s = new Session();

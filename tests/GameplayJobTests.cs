@@ -230,6 +230,7 @@ public class GameplayJobTests
         Assert.Equal(1, s.Count("planetChunk(Clone)"));
         Assert.Equal(X("tag1"), X("Player"), 2);
         Assert.True(s.Get<float>("ManageGame", "infiniteTIme") > 28);
+        s.Component<PlayerControll>().lifePlayer = 100000; // the planets' aliens could end the game first
         s.Do("frames 1520");
         Assert.Equal(2, s.Count("planetChunk(Clone)"));
         Assert.Equal(GameState.inTheGame, s.Get<GameState>("ManageGame", "currentGameState"));

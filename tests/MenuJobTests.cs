@@ -107,19 +107,29 @@ public class MenuJobTests
         Assert.Contains("[mainMenu]", s.Screen);
     }
 
-    [Fact]
-    public void Level1IsWonOnlyOnceTheUfoFallsAndItsArrowIsTouchedAndTheWinUnlocksLevel2()
+    /// <summary>Runs the player past the level's closed exit, which wins nothing, then from the start again once the boss opens it.</summary>
+    static Session WinAfterTheBoss(string level, System.Action<Session> openTheExit)
     {
-        using var s = new Session().Play("Level1", 5);
+        var s = new Session().Play(level, 5);
         s.Do(RunRight);
         s.Do("frames 100", "touch 0 ended 400 500", "frames 1");
         Assert.Equal(GameState.inTheGame, s.Get<GameState>("ManageGame", "currentGameState"));
         s.Component<PlayerControll>().transform.position = new Vector3(0, 1);
-        s.Do("click InventarioManager ActArmThunder");
-        for (int shot = 0; shot < 100 && s.Count("arrowFinishLevel") == 0; shot++) { s.Do(Tap); s.Do("frames 20"); }
+        openTheExit(s);
         s.Do(RunRight);
         s.Do("frames 100");
         Assert.Equal(GameState.winLevel, s.Get<GameState>("ManageGame", "currentGameState"));
+        return s;
+    }
+
+    [Fact]
+    public void Level1IsWonOnlyOnceTheUfoFallsAndItsArrowIsTouchedAndTheWinUnlocksLevel2()
+    {
+        using var s = WinAfterTheBoss("Level1", game =>
+        {
+            game.Do("click InventarioManager ActArmThunder");
+            for (int shot = 0; shot < 100 && game.Count("arrowFinishLevel") == 0; shot++) { game.Do(Tap); game.Do("frames 20"); }
+        });
         Assert.Contains("[finishLevel]", s.Screen);
         Assert.Equal(2, PlayerPrefs.GetInt("UnlockedLevel"));
         Assert.True(s.Count("fireworks(Clone)") > 0);
@@ -131,15 +141,7 @@ public class MenuJobTests
     [Fact]
     public void Level2IsWonOnlyOnceTheBossAlienDiesAndTheWinUnlocksLevel3()
     {
-        using var s = new Session().Play("Level2", 5);
-        s.Do(RunRight);
-        s.Do("frames 100");
-        Assert.Equal(GameState.inTheGame, s.Get<GameState>("ManageGame", "currentGameState"));
-        s.Do("touch 0 ended 400 500", "click BossAlien KillEnemy", "frames 1");
-        s.Component<PlayerControll>().transform.position = new Vector3(0, 1);
-        s.Do(RunRight);
-        s.Do("frames 100");
-        Assert.Equal(GameState.winLevel, s.Get<GameState>("ManageGame", "currentGameState"));
+        using var s = WinAfterTheBoss("Level2", game => game.Do("click BossAlien KillEnemy", "frames 1"));
         Assert.Equal(3, PlayerPrefs.GetInt("UnlockedLevel"));
     }
 

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's player loop: the part of the engine that a host program drives.
 // It keeps the scene, sends the messages (Awake, Start, Update, trigger and collision calls) by name,
-// runs a plain 2D physics step (gravity, and solid boxes pushing bodies out) and removes destroyed objects at the end of each frame.
+// runs a plain 2D physics step (gravity, and solid boxes pushing bodies out) and removes destroyed
+// objects at the end of each frame.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -150,6 +151,7 @@ namespace UnityEngine
         static void Physics()
         {
             var colliders = ActiveColliders().ToList();
+            var solids = colliders.Where(c => !c.isTrigger && c.GetComponent<Rigidbody2D>() == null).ToList();
             foreach (var body in SceneObjects().ToList().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<Rigidbody2D>()).Where(r => r != null))
             {
                 body.velocity += new Vector2(0, -Gravity * body.gravityScale * Time.deltaTime);
@@ -157,9 +159,9 @@ namespace UnityEngine
                 t.position = t.position + (Vector3)(body.velocity * Time.deltaTime);
                 var own = body.GetComponent<Collider2D>();
                 if (own == null || own.isTrigger || !own.enabled) continue;
-                foreach (var solid in colliders)
+                foreach (var solid in solids)
                 {
-                    if (solid.isTrigger || solid.GetComponent<Rigidbody2D>() != null || IsBelow(solid.transform, t) || !own.Overlaps(solid)) continue;
+                    if (IsBelow(solid.transform, t) || !own.Overlaps(solid)) continue;
                     var s = solid.Bounds; var b = own.Bounds;
                     float centreX = (b.minX + b.maxX) / 2, centreY = (b.minY + b.maxY) / 2;
                     if (centreY > s.maxY)

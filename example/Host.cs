@@ -61,10 +61,10 @@ public class Host
     static object Argument(string word) => int.TryParse(word, out int n) ? n : word;
     static float Number(string word) => float.Parse(word, CultureInfo.InvariantCulture);
 
-    /// <summary>The scene's component of that type, active or not.</summary>
+    /// <summary>The scene's component of that type: one on an active object first, else a hidden one.</summary>
     public static Component Find(string type) =>
-        EngineHost.SceneObjects().SelectMany(g => g.GetComponents<Component>())
-            .FirstOrDefault(c => c.GetType().Name == type) ?? throw new ArgumentException("no " + type + " in the scene");
+        EngineHost.SceneObjects().SelectMany(g => g.GetComponents<Component>()).Where(c => c.GetType().Name == type)
+            .OrderBy(c => !c.gameObject.activeInHierarchy).FirstOrDefault() ?? throw new ArgumentException("no " + type + " in the scene");
 
     public static T Find<T>() where T : Component => (T)Find(typeof(T).Name);
 

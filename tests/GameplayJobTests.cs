@@ -64,10 +64,17 @@ public class GameplayJobTests
     [Fact]
     public void DraggingTheJoystickRunsTheJoystickPlayer()
     {
-        using var s = new Session();
-        s.Do("click PlayerControll2 Start", "touch 0 began 100 500", "frames 1", "touch 0 moved 400 500", "frames 1",
-            "drag 400 300", "frames 10");
-        Assert.True(s.Component<PlayerControll2>().transform.position.x > 0.5f);
+        using var s = new Session().Play("Level1", 5);
+        var player = s.Component<PlayerControll2>();
+        s.Do("click PlayerControll2 Start", "frames 5");
+        Assert.InRange(player.transform.position.x, -0.5f, 0.5f);
+        Assert.InRange(player.transform.position.y, 0.9f, 1.1f);
+        s.Do(RunRight);
+        s.Do("frames 1", "drag 400 300", "frames 10");
+        Assert.True(player.transform.position.x > 3f);
+        Assert.Equal(20f, player.GetComponent<Rigidbody2D>().velocity.x, 2);
+        s.Do("drag 250 300", "frames 1");
+        Assert.Equal(10f, player.GetComponent<Rigidbody2D>().velocity.x, 2);
         s.Do("enddrag", "frames 1");
         Assert.Equal(0f, s.Component<Joystick>().Horizontal);
     }
@@ -218,7 +225,8 @@ public class GameplayJobTests
         s.Do("click LightSpawn SpawAlien", "click ItemsSpawner KitSpawner", "frames 1");
         Assert.Equal(1, s.Count("lightAlien(Clone)"));
         Assert.Equal(1, s.Count("kit(Clone)") + s.Count("kitBomb(Clone)"));
-        s.Do("click ItemsSpawner DestroidAllKit", "frames 1");
+        s.Do("click AlienLightSpawner1 DestroidAllAlien", "click ItemsSpawner DestroidAllKit", "frames 1");
+        Assert.Equal(0, s.Count("lightAlien(Clone)"));
         Assert.Equal(0, s.Count("kit(Clone)") + s.Count("kitBomb(Clone)"));
     }
 

@@ -162,16 +162,17 @@ namespace UnityEngine
                 foreach (var solid in solids)
                 {
                     if (IsBelow(solid.transform, t) || !own.Overlaps(solid)) continue;
+                    // Out along the smaller overlap: onto the top, or to the nearer side.
                     var s = solid.Bounds; var b = own.Bounds;
-                    float centreX = (b.minX + b.maxX) / 2, centreY = (b.minY + b.maxY) / 2;
-                    if (centreY > s.maxY)
+                    float up = s.maxY - b.minY, left = b.maxX - s.minX, right = s.maxX - b.minX;
+                    if (up <= Math.Min(left, right))
                     {
-                        t.position += new Vector3(0, s.maxY - b.minY);
+                        t.position += new Vector3(0, up);
                         if (body.velocity.y < 0) body.velocity = new Vector2(body.velocity.x, 0);
                     }
                     else
                     {
-                        t.position += new Vector3(centreX < (s.minX + s.maxX) / 2 ? s.minX - b.maxX : s.maxX - b.minX, 0);
+                        t.position += new Vector3(left < right ? -left : right, 0);
                         body.velocity = new Vector2(0, body.velocity.y);
                     }
                 }

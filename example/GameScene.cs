@@ -267,7 +267,7 @@ public static class GameScene
     }
 
     /// <summary>Effect fields that their code turns on and off rather than spawns: each gets its own object.</summary>
-    static readonly string[] Switched = { "BigLaserEnemy.smokeOfDestroid", "BossFox.smokeSvanish", "BIgFootBehaviour.monsterExplosion" };
+    static readonly string[] Switched = { "BigLaserEnemy.smokeOfDestroid", "BossFox.smokeSvanish" };
 
     /// <summary>The effect or pickup prefab that a prefab field of this name spawns.</summary>
     static GameObject EffectFor(string field)

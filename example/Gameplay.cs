@@ -119,11 +119,13 @@ public static class Gameplay
             var focus = Put(t, "bossAlienFocus", 0, 0, "Untagged", true, typeof(BossAlienFocus)).GetComponent<BossAlienFocus>();
             for (int i = 0; i < 6; i++)
             {
-                focus.allfocus.Add(Put(t, "focus" + i, 2 + 3 * i, 1, "Focus", true, typeof(focus)).GetComponent<focus>());
+                focus.allfocus.Add(FocusZone<focus>(t, "focus" + i, 2 + 3 * i));
                 focus.allfocus[i].a = i + 1;
             }
             focus.currentActFocus.Add(focus.allfocus[0]);
             var boss = Walker(t, "bossAlien", 20, typeof(BossAlien), typeof(Renderer));
+            boss.GetComponent<BossAlien>().bossAlien = boss;
+            boss.GetComponent<BossAlien>().arrowFinishLvl = ShownAtDeath(t, boss, "arrowFinishLevel");
             boss.GetComponent<BossAlien>().colorLAb = boss.GetComponent<Renderer>();
             boss.GetComponent<BossAlien>().colliderFinish = finish; // finishLvl2 sits behind it, shown with it
             Put(t, "lips", 20, 3, "Enemy", true, typeof(LipsBossAlien));
@@ -141,6 +143,8 @@ public static class Gameplay
         {
             // The demon throws an alien where one of its three flashes shows; a volcano throws meteors at the island.
             var evil = Walker(t, "evil", 18, typeof(EvilBehaviour)).GetComponent<EvilBehaviour>();
+            evil.evil = evil.gameObject;
+            evil.arrowFinishLvl = ShownAtDeath(t, evil.gameObject, "arrowFinishLevel");
             evil.allMonster.Add(WalkerPrefab("evilAlien", typeof(AlienBehaviour)));
             for (int i = 1; i <= 3; i++)
             {
@@ -151,7 +155,7 @@ public static class Gameplay
             }
             Spawner<AlienSpawner2>(t, "spawner2", 16).SetActive(true);
             Focus(t, 2, 4);
-            var volcano = Put(t, "volcano", 24, 6, "Enemy", false, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>();
+            var volcano = FootShows(t, Put(t, "volcano", 24, 6, "Enemy", false, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>());
             volcano.gameObject.AddComponent<Rigidbody2D>().gravityScale = 0;
             volcano.rock = TriggerPrefab("meteor", "Enemy", typeof(MeteorBehaviour));
             volcano.boccaDaFuoco = GameScene.Make("boccaDaFuoco", volcano.transform).transform;
@@ -164,6 +168,7 @@ public static class Gameplay
         {
             // The fox's lightning strikes ahead of it.
             var fox = Walker(t, "bossFox", 20, typeof(BossFox)).GetComponent<BossFox>();
+            fox.arrowFinishLvl = ShownAtDeath(t, fox.gameObject, "arrowFinishLevel");
             fox.flashAttack = Put(fox.transform, "lightning", -8, 0, "FlashEnemy", true, typeof(Animator)).GetComponent<Animator>();
             fox.spawner = Spawner<AlienSpawner2>(t, "spawner", 10);
             fox.spawner2 = Spawner<AlienSpawner2>(t, "spawner2", 26);
@@ -183,7 +188,7 @@ public static class Gameplay
             passage.spawner2 = bean.spawner2 = Spawner<AlienSpawner2>(part2, "spawner2", 27);
             bean.spawner1 = Spawner<AlienSpawner2>(t, "spawner1", 16);
             passage.limite12 = bean.limite12 = Put(t, "limite12", 23, 2, "Wall", false);
-            var foot = Walker(part2, "bigFoot", 28, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>();
+            var foot = FootShows(part2, Walker(part2, "bigFoot", 28, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>());
             foot.rock = TriggerPrefab("rock", "Enemy", typeof(removeRock));
             passage.bossFoot = foot.gameObject;
             foot.gameObject.SetActive(false);
@@ -218,8 +223,8 @@ public static class Gameplay
         var focus = Put(parent, "bossAlienFocus", 0, 0, "Untagged", true, typeof(BossAlienFocus)).GetComponent<BossAlienFocus>();
         for (int i = 0; i < pairs; i++)
         {
-            var meteor = Put(parent, "focusMeteor" + i, x + 4 * i, 1, "Focus", true, typeof(focusMeteor)).GetComponent<focusMeteor>();
-            var foot = Put(parent, "footFocus" + i, x + 4 * i + 1, 1, "Focus", true, typeof(FootFocus)).GetComponent<FootFocus>();
+            var meteor = FocusZone<focusMeteor>(parent, "focusMeteor" + i, x + 4 * i);
+            var foot = FocusZone<FootFocus>(parent, "footFocus" + i, x + 4 * i + 1);
             meteor.a = foot.a = i + 1;
             focus.allfocusMeteor.Add(meteor);
             focus.allfocusFoot.Add(foot);
@@ -227,6 +232,31 @@ public static class Gameplay
         focus.currentActFocusMeteor.Add(focus.allfocusMeteor[0]);
         focus.currentActFocusFoot.Add(focus.allfocusFoot[0]);
         return focus;
+    }
+
+    /// <summary>A focus zone: a thin strip along the ground, which the player walks through and which a shot aimed elsewhere passes over.</summary>
+    static T FocusZone<T>(Transform parent, string name, float x) where T : Component
+    {
+        var zone = Put(parent, name, x, 0.1f, "Focus", true, typeof(T));
+        zone.GetComponent<Collider2D>().size = new Vector2(1, 0.2f);
+        return zone.GetComponent<T>();
+    }
+
+    /// <summary>What a boss shows at its death: an object of the level above it, hidden, which outlives the boss.</summary>
+    static GameObject ShownAtDeath(Transform level, GameObject boss, string name)
+    {
+        var go = GameScene.Make(name, level);
+        go.transform.position = boss.transform.position + new Vector3(0, 2);
+        go.SetActive(false);
+        return go;
+    }
+
+    /// <summary>The foot's arrow and explosion, which it shows as it destroys itself.</summary>
+    static BIgFootBehaviour FootShows(Transform level, BIgFootBehaviour foot)
+    {
+        foot.frecciaFinishLvl = ShownAtDeath(level, foot.gameObject, "arrowFinishLevel");
+        foot.monsterExplosion = ShownAtDeath(level, foot.gameObject, "monsterExplosion");
+        return foot;
     }
 
     static GameObject Put(Transform parent, string name, float x, float y, string tag, bool trigger, params Type[] types)

@@ -169,6 +169,48 @@ public class GameplayJobTests
     }
 
     [Fact]
+    public void ABossAlienShotDownStaysDownAndAFurtherShotNeitherScoresNorDropsCoins()
+    {
+        using var s = InLevel("Level2");
+        s.Do("click BossAlien KillEnemy", "frames 1");
+        int score = s.Get<int>("ManageGame", "score"), coins = s.Count("coinPickup(Clone)");
+        s.Component<PlayerControll>().transform.position = Scene("bossAlien").position - new Vector3(3, 0);
+        s.Do("click InventarioManager Gatling");
+        s.Do(Tap);
+        s.Do("frames 50");
+        Assert.Equal(score, s.Get<int>("ManageGame", "score"));
+        Assert.Equal(coins, s.Count("coinPickup(Clone)"));
+    }
+
+    [Fact]
+    public void TheFoxsDeathLeavesItsArrowShowing()
+    {
+        using var s = InLevel("Level4");
+        Assert.Equal(0, s.Count("arrowFinishLevel"));
+        s.Do("click BossFox KillEnemy", "frames 1");
+        Assert.Equal(0, s.Count("bossFox"));
+        Assert.Equal(1, s.Count("arrowFinishLevel"));
+    }
+
+    [Fact]
+    public void TheEyesLaserHitsAPlayerStandingInZone2()
+    {
+        using var s = InLevel("Level2");
+        var player = s.Component<PlayerControll>();
+        player.transform.position = new Vector3(X("focus1") + 0.6f, 1);
+        Vector3? last = null;
+        for (int frame = 0; frame < 800; frame++)
+        {
+            s.Do("frames 1");
+            var laser = EngineHost.SceneObjects().FirstOrDefault(g => g.name == "BossLaserSx(Clone)");
+            if (laser != null) last = laser.transform.position;
+            else if (last != null) break;
+        }
+        Assert.Equal(player.transform.position.x, last.Value.x, 0.9f);
+        Assert.True(player.lifePlayer < 200);
+    }
+
+    [Fact]
     public void GatlingBulletsDestroyTheAlienWeaponWhoseRewardGrantsWeapon2()
     {
         using var s = InLevel("Level2");

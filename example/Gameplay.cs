@@ -154,7 +154,7 @@ public static class Gameplay
                 evil.currentPosition.Add(flash.transform);
             }
             Spawner<AlienSpawner2>(t, "spawner2", 16).SetActive(true);
-            Focus(t, 2, 4);
+            Focus(t, 2, 4, -1);
             var volcano = FootShows(t, Put(t, "volcano", 24, 6, "Enemy", false, typeof(BIgFootBehaviour)).GetComponent<BIgFootBehaviour>());
             volcano.gameObject.AddComponent<Rigidbody2D>().gravityScale = 0;
             volcano.rock = TriggerPrefab("meteor", "Enemy", typeof(MeteorBehaviour));
@@ -192,7 +192,7 @@ public static class Gameplay
             foot.rock = TriggerPrefab("rock", "Enemy", typeof(removeRock));
             passage.bossFoot = foot.gameObject;
             foot.gameObject.SetActive(false);
-            Focus(part2, 1, 25);
+            Focus(part2, 1, 25, 1);
             finish.transform.parent = part2;
         }
         if (number == 6)
@@ -217,14 +217,18 @@ public static class Gameplay
         GameScene.FillTree(level);
     }
 
-    /// <summary>The bosses' focus: pairs of meteor and foot target zones, numbered from 1, the first one aimed at.</summary>
-    static BossAlienFocus Focus(Transform parent, int pairs, float x)
+    /// <summary>
+    /// The bosses' focus: pairs of meteor and foot target zones, numbered from 1, the first one aimed at.
+    /// Each foot zone lies a unit to the given side (1 right, -1 left) of its meteor zone: the zones that
+    /// the level's thrower aims at are the nearer to it, so a shot near the ground crosses no other zone.
+    /// </summary>
+    static BossAlienFocus Focus(Transform parent, int pairs, float x, int footSide)
     {
         var focus = Put(parent, "bossAlienFocus", 0, 0, "Untagged", true, typeof(BossAlienFocus)).GetComponent<BossAlienFocus>();
         for (int i = 0; i < pairs; i++)
         {
             var meteor = FocusZone<focusMeteor>(parent, "focusMeteor" + i, x + 4 * i);
-            var foot = FocusZone<FootFocus>(parent, "footFocus" + i, x + 4 * i + 1);
+            var foot = FocusZone<FootFocus>(parent, "footFocus" + i, x + 4 * i + footSide);
             meteor.a = foot.a = i + 1;
             focus.allfocusMeteor.Add(meteor);
             focus.allfocusFoot.Add(foot);

@@ -11,6 +11,7 @@ public class MeteorBehaviour : MonoBehaviour
     public float speedMeteor = 20f;
     public float lifeMeteor = 1.5f;
     private float timePassedSinceBorn;
+    private bool leftTheList;
     
     // Start is called before the first frame update
     void Start()
@@ -40,12 +41,11 @@ public class MeteorBehaviour : MonoBehaviour
     //metodo x vita della roccia
     private void LifeRocket(){
         timePassedSinceBorn += Time.deltaTime;
-        // On expiry the boss is notified through delteRock; impact and Bomb, Focus or Black hits
-        // skip that call.
+        // On expiry, as on impact, the boss is told once through delteRock.
         if(timePassedSinceBorn >= lifeMeteor){
             Destroy(this.gameObject);
             Instantiate(explosion,transform.position,transform.rotation);
-            BIgFootBehaviour.sharedInstance.delteRock();
+            LeaveTheList();
         }
         // The meteor is also removed whenever the state is Play, so it persists only in other
         // states.
@@ -64,11 +64,19 @@ public class MeteorBehaviour : MonoBehaviour
             PlayerControll.sharedinstance.Alienhit();
             PlayerControll.sharedinstance.Alienhit();
             PlayerControll.sharedinstance.Alienhit();
+            LeaveTheList();
         }
         if(otherCollider.tag == "Bomb"|| otherCollider.tag=="Focus" || otherCollider.tag =="Black"){
             Destroy(this.gameObject);
             Instantiate(explosion,transform.position,transform.rotation);
+            LeaveTheList();
         }
+    }
+
+    private void LeaveTheList(){
+        if(leftTheList) return;
+        leftTheList = true;
+        BIgFootBehaviour.sharedInstance.delteRock();
     }
 
 }

@@ -5,6 +5,7 @@ public class removeRock : MonoBehaviour
     public float speedMeteor = 20f;
     public float lifeMeteor = 1.5f;
     private float timePassedSinceBorn;
+    private bool leftTheList;
     public GameObject explosion;
     // Start is called before the first frame update
     void Start()
@@ -35,7 +36,7 @@ public class removeRock : MonoBehaviour
         {
             Destroy(this.gameObject);
             Instantiate(explosion, transform.position, transform.rotation);
-            BIgFootBehaviour.sharedInstance.delteRock();
+            LeaveTheList();
         }
 
         if (ManageGame.manager.currentGameState == GameState.gameOver ||
@@ -56,12 +57,22 @@ public class removeRock : MonoBehaviour
             PlayerControll.sharedinstance.Alienhit();
             PlayerControll.sharedinstance.Alienhit();
             PlayerControll.sharedinstance.Alienhit();
+            LeaveTheList();
         }
 
         if (otherCollider.tag == "Bomb" || otherCollider.tag=="Focus")
         {
             Destroy(this.gameObject);
             Instantiate(explosion, transform.position, transform.rotation);
+            LeaveTheList();
         }
+    }
+
+    // The boss is told once that this rock is gone, whether it expired or hit something.
+    void LeaveTheList()
+    {
+        if (leftTheList) return;
+        leftTheList = true;
+        BIgFootBehaviour.sharedInstance.delteRock();
     }
 }

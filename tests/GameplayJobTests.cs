@@ -211,6 +211,21 @@ public class GameplayJobTests
     }
 
     [Fact]
+    public void AMeteorThatHitsThePlayerLeavesTheVolcanosListSoTheNextFootZoneSwitchesTheFocus()
+    {
+        using var s = InLevel("Level3");
+        var player = s.Component<PlayerControll>();
+        player.transform.position = new Vector3(X("focusMeteor0"), 1);
+        s.Do("click BIgFootBehaviour Attack");
+        for (int frame = 0; frame < 60 && s.Count("meteor(Clone)") == 1; frame++) s.Do("frames 1");
+        Assert.True(player.lifePlayer < 200);
+        Assert.Empty(s.Get<System.Collections.Generic.List<GameObject>>("BIgFootBehaviour", "currentMeteor"));
+        player.transform.position = new Vector3(X("footFocus1"), 1);
+        s.Do("frames 2");
+        Assert.Same(Scene("footFocus1").GetComponent<FootFocus>(), s.Component<BossAlienFocus>().currentActFocusFoot[0]);
+    }
+
+    [Fact]
     public void GatlingBulletsDestroyTheAlienWeaponWhoseRewardGrantsWeapon2()
     {
         using var s = InLevel("Level2");

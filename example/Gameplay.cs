@@ -123,11 +123,11 @@ public static class Gameplay
                 focus.allfocus[i].a = i + 1;
             }
             focus.currentActFocus.Add(focus.allfocus[0]);
-            var boss = Walker(t, "bossAlien", 20, typeof(BossAlien), typeof(Renderer));
-            boss.GetComponent<BossAlien>().bossAlien = boss;
-            boss.GetComponent<BossAlien>().arrowFinishLvl = ShownAtDeath(t, boss, "arrowFinishLevel");
-            boss.GetComponent<BossAlien>().colorLAb = boss.GetComponent<Renderer>();
-            boss.GetComponent<BossAlien>().colliderFinish = finish; // finishLvl2 sits behind it, shown with it
+            var boss = Walker(t, "bossAlien", 20, typeof(BossAlien), typeof(Renderer)).GetComponent<BossAlien>();
+            boss.bossAlien = boss.gameObject;
+            boss.arrowFinishLvl = ShownAtDeath(t, boss.gameObject, "arrowFinishLevel");
+            boss.colorLAb = boss.GetComponent<Renderer>();
+            boss.colliderFinish = finish; // finishLvl2 sits behind it, shown with it
             Put(t, "lips", 20, 3, "Enemy", true, typeof(LipsBossAlien));
             Put(t, "eye", 20, 4, "Enemy", true, typeof(AttackWithEye), typeof(Renderer));
             // The alien weapon sweeps with its beam; destroying it shows the weapon it leaves.

@@ -4,6 +4,7 @@ public class AlienBehaviour : MonoBehaviour
 {
     public static AlienBehaviour sharedInstace;
     private float lifeAlien = 10f;
+    private bool killed;
     private float alienSpeed = 5f;
     private float timeLastChangeDirecion;
     public bool directionMoviment = true;
@@ -99,6 +100,9 @@ public class AlienBehaviour : MonoBehaviour
     }
     public void KillEnemy ( )
     {
+        // Two hits in one step both reach here before the deferred destroy; the drops come once.
+        if (killed) return;
+        killed = true;
         Instantiate(score, scorePosition.position,scorePosition.rotation);
         Destroy(gameObject);
         Instantiate(alienExplosion, transform.position, transform.rotation);

@@ -4,6 +4,7 @@ public class AlienVhlBehaviour : MonoBehaviour
 {
     public static AlienVhlBehaviour sharedInstance;
     private float lifeAlien = 20f;
+    private bool killed;
     private float alienSpeed = 8f;
     private float timeLastChangeDirecion;
     public bool directionMoviment = true;
@@ -82,6 +83,9 @@ public class AlienVhlBehaviour : MonoBehaviour
     }
     public void KillEnemy ( )
     {
+        // Two hits in one step both reach here before the deferred destroy; the drops come once.
+        if (killed) return;
+        killed = true;
         Instantiate(score, scorePosition.position,scorePosition.rotation);
         Destroy(gameObject);
         Instantiate(alienExplosion, transform.position, transform.rotation);
@@ -124,7 +128,7 @@ public class AlienVhlBehaviour : MonoBehaviour
         }
         if (otherCollider.tag == "air")
         {
-            KillAllAlien();
+            KillEnemy();
         }
         if (otherCollider.tag == "destroid")
         {

@@ -11,6 +11,7 @@ public class BIgFootBehaviour : MonoBehaviour
     public GameObject rock;
     public Rigidbody2D body;
     private float life = 1;
+    private bool killed;
     public GameObject lifeBar;
     private float timePassedSicenLast;
     public GameObject scream;
@@ -100,9 +101,11 @@ public class BIgFootBehaviour : MonoBehaviour
     }
     public void KillEnemy()
     {
+        // Destroy is deferred to the end of the frame, so a second hit in the same step still
+        // reaches here; the drops come once.
+        if (killed) return;
+        killed = true;
         frecciaFinishLvl.SetActive(true);
-        // Destroy is deferred to the end of the frame, so the calls below still run on this
-        // object.
         Destroy(gameObject);
         monsterExplosion.SetActive(true);
         trail1.SetActive(false);
@@ -116,59 +119,55 @@ public class BIgFootBehaviour : MonoBehaviour
     void OnTriggerEnter2D(Collider2D otherCollider)
     {
         // Hits needed from full life: about 40 Thunder, 200 Bullet, 10 Black or 1000 fire.
+        // Only a hit whose tag matched rescales the bar, spawns score and adds score.
         if (otherCollider.tag == "Thunder")
         {
             life -= 0.025f;
-
-        }
-        // Each block rescales the bar, spawns score and adds score whether or not its tag matched.
-        lifeBar.transform.localScale = new Vector2(life, lifeBar.transform.localScale.y);
-        Instantiate(score, scorePosition.position, scorePosition.rotation);
-        ManageGame.manager.AddScore();
-        if (life < 0)
-        {
-            // Clamp the bar to 0 so a negative life never mirrors it.
-            lifeBar.transform.localScale = new Vector2(0, lifeBar.transform.localScale.y);
-            KillEnemy();
+            lifeBar.transform.localScale = new Vector2(life, lifeBar.transform.localScale.y);
+            Instantiate(score, scorePosition.position, scorePosition.rotation);
+            ManageGame.manager.AddScore();
+            if (life < 0)
+            {
+                // Clamp the bar to 0 so a negative life never mirrors it.
+                lifeBar.transform.localScale = new Vector2(0, lifeBar.transform.localScale.y);
+                KillEnemy();
+            }
         }
         if (otherCollider.tag == "Bullet")
         {
             life -= 0.005f;
-
-        }
-        lifeBar.transform.localScale = new Vector2(life, lifeBar.transform.localScale.y);
-        Instantiate(score, scorePosition.position, scorePosition.rotation);
-        ManageGame.manager.AddScore();
-        if (life < 0)
-        {
-            lifeBar.transform.localScale = new Vector2(0, lifeBar.transform.localScale.y);
-            KillEnemy();
+            lifeBar.transform.localScale = new Vector2(life, lifeBar.transform.localScale.y);
+            Instantiate(score, scorePosition.position, scorePosition.rotation);
+            ManageGame.manager.AddScore();
+            if (life < 0)
+            {
+                lifeBar.transform.localScale = new Vector2(0, lifeBar.transform.localScale.y);
+                KillEnemy();
+            }
         }
         if (otherCollider.tag == "Black")
         {
             life -= 0.1f;
-
-        }
-        lifeBar.transform.localScale = new Vector2(life, lifeBar.transform.localScale.y);
-        Instantiate(score, scorePosition.position, scorePosition.rotation);
-        ManageGame.manager.AddScore();
-        if (life < 0)
-        {
-            lifeBar.transform.localScale = new Vector2(0, lifeBar.transform.localScale.y);
-            KillEnemy();
+            lifeBar.transform.localScale = new Vector2(life, lifeBar.transform.localScale.y);
+            Instantiate(score, scorePosition.position, scorePosition.rotation);
+            ManageGame.manager.AddScore();
+            if (life < 0)
+            {
+                lifeBar.transform.localScale = new Vector2(0, lifeBar.transform.localScale.y);
+                KillEnemy();
+            }
         }
         if (otherCollider.tag == "fire")
         {
             life -= 0.001f;
-
-        }
-        lifeBar.transform.localScale = new Vector2(life, lifeBar.transform.localScale.y);
-        Instantiate(score, scorePosition.position, scorePosition.rotation);
-        ManageGame.manager.AddScore();
-        if (life < 0)
-        {
-            lifeBar.transform.localScale = new Vector2(0, lifeBar.transform.localScale.y);
-            KillEnemy();
+            lifeBar.transform.localScale = new Vector2(life, lifeBar.transform.localScale.y);
+            Instantiate(score, scorePosition.position, scorePosition.rotation);
+            ManageGame.manager.AddScore();
+            if (life < 0)
+            {
+                lifeBar.transform.localScale = new Vector2(0, lifeBar.transform.localScale.y);
+                KillEnemy();
+            }
         }
     }
 }

@@ -11,6 +11,7 @@ public class BossAlien: MonoBehaviour {
     public float timeAttack = 2f;
     private float timeAngry = 20f;
     private bool isAngry = false;
+    private int scoreAmount;
 
     public GameObject bossAlien;
     public Rigidbody2D alienBody;
@@ -107,7 +108,7 @@ public class BossAlien: MonoBehaviour {
             // direction is negated to keep the pupil pointing at the player.
             Vector2 e = -targetDirecion;
             e.x = Mathf.Clamp(e.x, -0.5f, 0.3f);
-            e.y = Mathf.Clamp(e.y, +0.5f, -0.1f);
+            e.y = Mathf.Clamp(e.y, -0.1f, 0.5f);
             eyeInternal.transform.localPosition = e;
         }
     }
@@ -163,9 +164,7 @@ public class BossAlien: MonoBehaviour {
     }
 
     public void KillEnemy() {
-        // scoreAmount is a fresh local set to 0 on each call, so the drop block always runs, and
-        // every call to KillEnemy drops loot again.
-        int scoreAmount = 0;
+        // scoreAmount stays 1 after the first call, so two hits in one step drop the loot once.
         // Only the bossAlien object is deactivated; this script keeps receiving calls only if it
         // lives on a different object.
         bossAlien.SetActive(false);

@@ -9,6 +9,7 @@ public class BossFox: MonoBehaviour {
     public float lifeFox = 1f;
     private int svanishStarted; 
     private int foxMoved;
+    private int scoreAmount;
 
     public Animator movimentFox;
     public Animator armDx;
@@ -154,7 +155,6 @@ public class BossFox: MonoBehaviour {
     }
 
     public void KillEnemy() {
-        int scoreAmount = 0;
         bodyFox.SetActive(false);
         flashAttack.enabled = false;
         rainDx.SetActive(false);
@@ -173,7 +173,7 @@ public class BossFox: MonoBehaviour {
             CoinStolen();
             Smeraldo();
             ManageGame.manager.AddScore();
-            // The fox destroys its own object, so this drop block runs once at most.
+            // scoreAmount stays 1, so a second hit before the deferred destroy drops nothing more.
             Destroy(this.gameObject);
         }
     }

@@ -13,6 +13,7 @@ public class EnemyBeanBehaviour : MonoBehaviour
     public GameObject monsterExplosion;
     public GameObject coin;
     private float lifeMonster = 1f;
+    private bool killed;
     private float monsterSpeed = -10f;
     public GameObject lifeBar;
     public bool directionMoviment = true;
@@ -38,8 +39,8 @@ public class EnemyBeanBehaviour : MonoBehaviour
     public float timeAttack = 2f;
     private int s;
     /// <summary>
-    /// Section one is switched on and section two off here; KillEnemy reverses this, so both lists
-    /// must stay in step.
+    /// Section one is switched on and section two off here; KillEnemy reverses this but for
+    /// spawner2, which Passaggio2Five wakes as the player enters section two.
     /// </summary>
     private void Awake() {
         monsterBody = GetComponent<Rigidbody2D>();
@@ -158,6 +159,10 @@ public class EnemyBeanBehaviour : MonoBehaviour
         }
     }
     public void KillEnemy(){
+        // A second hit in the same step still reaches here before the deferred destroy; the drops
+        // come once.
+        if (killed) return;
+        killed = true;
         Instantiate(bazookaIceWin,transform.position,transform.rotation);
         // Destroy takes effect at the end of the frame, so the spawns and scene changes below
         // still run with this transform.

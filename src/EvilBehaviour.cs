@@ -27,6 +27,7 @@ public class EvilBehaviour : MonoBehaviour
     public GameObject hornSpawner;
     private bool act = true;
     private bool i;
+    private int killed;
     private int numberSpawn;
     /// <summary>
     /// allMonster needs at least one entry and currentPosition at least three, one per flash.
@@ -166,13 +167,12 @@ public class EvilBehaviour : MonoBehaviour
     }
 
     public void KillEnemy(){
-        int i = 0;
         evil.SetActive(false);
         spineWoodenMoviment.enabled = false;
         arrowFinishLvl.SetActive(true);
         Instantiate(score,scorePosition.position,scorePosition.rotation);
-        if(i== 0){
-            i = 1;
+        if(killed == 0){
+            killed = 1;
             Instantiate(evilExplosion,transform.position,transform.rotation);
             CoinStolen();
             ManageGame.manager.AddScore();

@@ -41,7 +41,8 @@ public class InventarioManager : MonoBehaviour
         inventario.enabled = false;
         sharedInstance = this;
 
-        // The Animator is off from the first frame. Only RestarCamera starts the camera clip.
+        // The Animator is off from the first frame. Only RestarCamera and Passaggio2Five switch it
+        // on.
         movimentoCamera.enabled = false;
     }
 
@@ -948,6 +949,8 @@ public class InventarioManager : MonoBehaviour
         // The position is set before Play, so the first animated frame starts from here. If the
         // clip animates the transform, it overrides this value afterwards.
         cam.transform.position= new Vector3(1.6f, 2.9f, -32.8f);
+        // A disabled Animator plays nothing, and Awake leaves it disabled.
+        movimentoCamera.enabled = true;
         // The state name must match the Animator Controller exactly. An unknown name only logs a
         // warning and plays nothing.
         movimentoCamera.Play("MovimentCameraFiveLvl", -1, 0f);

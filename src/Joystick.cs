@@ -31,7 +31,7 @@ public class Joystick : MonoBehaviour, IDragHandler, IEndDragHandler
         currentVectorJoystick.x = Mathf.Clamp(currentVectorJoystick.x, -raggio, raggio);
         currentVectorJoystick.y = Mathf.Clamp(currentVectorJoystick.y, 0, 0);
         
-        transform.localPosition = currentVectorJoystick;
+        transform.position = initialPostionBottom + (Vector3)currentVectorJoystick;
         Axis = currentVectorJoystick / raggio;
     }
 

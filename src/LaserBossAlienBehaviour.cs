@@ -43,9 +43,8 @@ public class LaserBossAlienBehaviour : MonoBehaviour {
 
 		var rotationZ = Mathf.Atan2 (difference.y, difference.x)*Mathf.Rad2Deg;
 
-		// The aim angle is multiplied by 2.05, so the sprite turns more than the true direction to
-		// the target.
-		transform.rotation = Quaternion.AngleAxis (rotationZ * 2.05f, Vector3.forward);
+		// The sprite turns to the true direction to the target.
+		transform.rotation = Quaternion.AngleAxis (rotationZ, Vector3.forward);
 		
 		transform.position = Vector2.MoveTowards(transform.position, BossAlienFocus.sharedInstance.currentActFocus[0].transform.position, Time.deltaTime * speedLaser );
 

@@ -559,7 +559,7 @@ public class ManageGame : MonoBehaviour
     }
 
     /// <summary>
-    /// Steps numberLevel back and respawns that earlier level, but level 7 goes back to 5. No
+    /// Steps numberLevel back and respawns that earlier level, but level 7 respawns itself. No
     /// reward playtime is added. repeatLevel is cleared on the first match, so at most one branch
     /// runs.
     /// </summary>
@@ -629,13 +629,13 @@ public class ManageGame : MonoBehaviour
         }
         if ((numberLevel == 7) && (repeatLevel == true))
         {
-            numberLevel = 5;
+            numberLevel = 7;
             repeatLevel = false;
             if (levelAct == false)
             {
                 levelAct = true;
                 infiniteTIme = 30;
-                GameObject level = (GameObject)Instantiate(allLevel[5], positionLvl3.transform.position, Quaternion.identity);
+                GameObject level = (GameObject)Instantiate(allLevel[5], positionLvl1.transform.position, Quaternion.identity);
                 currentLvl.Add(level);
             }
         }

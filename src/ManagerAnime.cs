@@ -197,9 +197,6 @@ public class ManagerAnime : MonoBehaviour
 
     public void SecondLevelPag1()
     {
-        // This clock runs on every frame while level 2 is selected, whatever the page.
-        timePassedSinceLast += Time.deltaTime;
-
         levelNumber = 2;
 
         //Scher1
@@ -222,6 +219,8 @@ public class ManagerAnime : MonoBehaviour
 
         if (page == 1)
         {
+            timePassedSinceLast += Time.deltaTime;
+
             //Scher7
             allPageAnime[6].SetActive(true);
             //Scher8

@@ -84,7 +84,7 @@ public class ManagerMeny : MonoBehaviour
     {
         allCanvas.SetActive(false);
 
-        if (Input.touchCount > 0 || Input.GetMouseButtonDown(0))
+        if ((Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began) || Input.GetMouseButtonDown(0))
         {
             int a = UnityEngine.Random.Range(0, 4);
             if (a == 0)

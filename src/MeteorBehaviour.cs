@@ -30,9 +30,8 @@ public class MeteorBehaviour : MonoBehaviour
         // currentActFocusMeteor must hold at least one entry while a meteor exists.
         Vector3 dir = BossAlienFocus.sharedInstance.currentActFocusMeteor[0].transform.position - transform.position;
         float angle = Mathf.Atan2(dir.y,dir.x)*Mathf.Rad2Deg;
-        // The angle is doubled (2.05 times) before rotating, so the sprite turns further than the
-        // heading.
-        transform.rotation = Quaternion.AngleAxis(2.05f*angle,Vector3.forward);
+        // The sprite turns to the heading.
+        transform.rotation = Quaternion.AngleAxis(angle,Vector3.forward);
         // MoveTowards never overshoots the target; step is speed times frame time, e.g. 20 times
         // 0.02 = 0.4 units.
         transform.position = Vector2.MoveTowards(transform.position,BossAlienFocus.sharedInstance.currentActFocusMeteor[0].transform.position,Time.deltaTime *speedMeteor);

@@ -158,7 +158,7 @@ public class PlayerControll : MonoBehaviour
                     Debug.Log("Touched Right Half");
 
                     //Check if drag distance is greater than 20% of the screen height
-                    if (Mathf.Abs(lp.y - fp.y) > dragDistance)
+                    if (Mathf.Abs(lp.x - fp.x) > dragDistance || Mathf.Abs(lp.y - fp.y) > dragDistance)
                     {//It's a drag
                      //check if the drag is vertical or horizontal
                         if (Mathf.Abs(lp.x - fp.x) > Mathf.Abs(lp.y - fp.y))
@@ -185,9 +185,7 @@ public class PlayerControll : MonoBehaviour
                     {   //It's a tap as the drag distance is less than 20% of the screen height
                         Debug.Log("Tap -- SHOOT ");
                         text.GetComponent<Text>().text = "FIRING";
-                        // These are separate ifs rather than an else-if chain: weapon 8 passes
-                        // both the 7-or-8 check and the 8 check, so it fires allWeapons[6] and
-                        // allWeapons[7] together.
+                        // Separate ifs rather than an else-if chain; each fires only its own weapon.
                         if (weapon == 1)
                         {
                             allWeapons[0].GetComponent<ShotRockets>().Shooting();
@@ -218,7 +216,7 @@ public class PlayerControll : MonoBehaviour
                             allWeapons[5].GetComponent<WaterCannon>().Shooting();
                         }
 
-                        if (weapon == 7 || weapon == 8)
+                        if (weapon == 7)
                         {
                             allWeapons[6].GetComponent<FireCannon>().Shooting();
                         }
@@ -248,6 +246,12 @@ public class PlayerControll : MonoBehaviour
                             allWeapons[11].GetComponent<BlackHand>().AnimationHand();
                         }
                     }
+                }
+                // From the next frame the other finger, if one is down, is touch 0: it keeps its own
+                // start.
+                if (Input.touchCount > 1)
+                {
+                    fp = fp1;
                 }
             }
         }
@@ -311,7 +315,7 @@ public class PlayerControll : MonoBehaviour
                     Debug.Log("Touched Right Half");
 
                     //Check if drag distance is greater than 20% of the screen height
-                    if (Mathf.Abs(lp1.y - fp1.y) > dragDistance)
+                    if (Mathf.Abs(lp1.x - fp1.x) > dragDistance || Mathf.Abs(lp1.y - fp1.y) > dragDistance)
                     {//It's a drag
                      //check if the drag is vertical or horizontal
                         if (Mathf.Abs(lp1.x - fp1.x) > Mathf.Abs(lp1.y - fp1.y))
@@ -335,8 +339,8 @@ public class PlayerControll : MonoBehaviour
                     {   //It's a tap as the drag distance is less than 20% of the screen height
                         Debug.Log("Tap --  SHOOT ");
                         text.GetComponent<Text>().text = "FIRING";
-                        // Here the chain is else-if, so weapon 8 fires only allWeapons[7] when the
-                        // tap comes from the second finger.
+                        // Here the chain is else-if; as for the first finger, weapon 8 fires only
+                        // allWeapons[7].
                         if (weapon == 1)
                         {
                             allWeapons[0].GetComponent<ShotRockets>().Shooting();

@@ -56,10 +56,11 @@ public class PlayerControll2 : MonoBehaviour
     void Update()
     {
 
-        // Movimento and then MovimentoJoystick both assign velocity, so the joystick value is the
-        // one that stays each frame.
+        // Movimento and then MovimentoJoystick both assign velocity, so while the joystick is
+        // dragged its value is the one that stays; otherwise the keyboard's does.
         Movimento();
-        MovimentoJoystick();
+        if (j1.isMoving)
+            MovimentoJoystick();
         ControlloMovimento();
         Animazione();
 
@@ -125,7 +126,7 @@ public class PlayerControll2 : MonoBehaviour
                     Debug.Log("Touched Right Half");
 
                     //Check if drag distance is greater than 50% of the screen height
-                    if (Mathf.Abs(lp.y - fp.y) > dragDistance)
+                    if (Mathf.Abs(lp.x - fp.x) > dragDistance || Mathf.Abs(lp.y - fp.y) > dragDistance)
                     {//It's a drag
                      //check if the drag is vertical or horizontal
                         if (Mathf.Abs(lp.x - fp.x) > Mathf.Abs(lp.y - fp.y))
@@ -150,6 +151,12 @@ public class PlayerControll2 : MonoBehaviour
                         text.GetComponent<Text>().text = "FIRING";
                         bazooka.GetComponent<ShotRockets>().Shooting();
                     }
+                }
+                // From the next frame the other finger, if one is down, is touch 0: it keeps its own
+                // start.
+                if (Input.touchCount > 1)
+                {
+                    fp = fp1;
                 }
             }
         }
@@ -209,7 +216,7 @@ public class PlayerControll2 : MonoBehaviour
                     Debug.Log("Touched Right Half");
 
                     //Check if drag distance is greater than 50% of the screen height
-                    if (Mathf.Abs(lp1.y - fp1.y) > dragDistance)
+                    if (Mathf.Abs(lp1.x - fp1.x) > dragDistance || Mathf.Abs(lp1.y - fp1.y) > dragDistance)
                     {//It's a drag
                      //check if the drag is vertical or horizontal
                         if (Mathf.Abs(lp1.x - fp1.x) > Mathf.Abs(lp1.y - fp1.y))
@@ -256,9 +263,9 @@ public class PlayerControll2 : MonoBehaviour
 
     public void MovimentoJoystick()
     {
-        // Speed is swipe direction times joystick axis: both must be nonzero to move, and a left
-        // swipe with a left stick gives -1 * -1, which moves right.
-        Vector2 targetVelocity = new Vector2(direction.x * j1.Horizontal * runSpeed, body.velocity.y);
+        // The swipe gives the direction and the joystick's reach the speed: both must be nonzero to
+        // move, whichever way the stick is pushed.
+        Vector2 targetVelocity = new Vector2(direction.x * Mathf.Abs(j1.Horizontal) * runSpeed, body.velocity.y);
         body.velocity = targetVelocity;
     }
 
@@ -348,12 +355,12 @@ public class PlayerControll2 : MonoBehaviour
         if (lifePlayer < 100)
         {
             lifePlayer += 25;
-            lifeBar.rectTransform.sizeDelta = new Vector2(lifePlayer, 100);
+            lifeBar.rectTransform.sizeDelta = new Vector2(lifePlayer / 2, 100);
 
             if (lifePlayer > 100)
             {
                 lifePlayer = 100;
-                lifeBar.rectTransform.sizeDelta = new Vector2(lifePlayer, 100);
+                lifeBar.rectTransform.sizeDelta = new Vector2(lifePlayer / 2, 100);
 
             }
         }

@@ -10,6 +10,7 @@ public class SnowManBehaviour : MonoBehaviour
     float timePassedSinceLast = 0; //define in the class
     float timeLastChangeDirecion = 0;
     private float lifeMonster = 10f;
+    private bool killed;
     private float monsterSpeed = 5f;
     public bool directionMoviment = true;
     /// <summary>
@@ -144,6 +145,9 @@ public class SnowManBehaviour : MonoBehaviour
 
     public void KillEnemy()
     {
+        // Two hits in one step both reach here before the deferred destroy; the drops come once.
+        if (killed) return;
+        killed = true;
         // Destroy is deferred to the end of the frame, so the instantiations below still use this
         // object's transform.
         Destroy(this.gameObject);

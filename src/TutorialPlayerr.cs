@@ -86,7 +86,7 @@ public class TutorialPlayerr : MonoBehaviour
 
                     Debug.Log("Touched Right Half");
                     //Check if drag distance is greater than 20% of the screen height
-                    if (Mathf.Abs(lp.y - fp.y) > dragDistance)
+                    if (Mathf.Abs(lp.x - fp.x) > dragDistance || Mathf.Abs(lp.y - fp.y) > dragDistance)
                     {
                         if (Mathf.Abs(lp.x - fp.x) > Mathf.Abs(lp.y - fp.y))
                         {
@@ -114,6 +114,12 @@ public class TutorialPlayerr : MonoBehaviour
                         text.GetComponent<Text>().text = "FIRING";
                         bazooka.GetComponent<BazookaShot>().Shooting();
                     }
+                }
+                // From the next frame the other finger, if one is down, is touch 0: it keeps its own
+                // start.
+                if (Input.touchCount > 1)
+                {
+                    fp = fp1;
                 }
             }
 
@@ -167,7 +173,7 @@ public class TutorialPlayerr : MonoBehaviour
 
                     Debug.Log("Touched Right Half");
                     //Check if drag distance is greater than 20% of the screen height
-                    if (Mathf.Abs(lp1.y - fp1.y) > dragDistance)
+                    if (Mathf.Abs(lp1.x - fp1.x) > dragDistance || Mathf.Abs(lp1.y - fp1.y) > dragDistance)
                     {
                         if (Mathf.Abs(lp1.x - fp1.x) > Mathf.Abs(lp1.y - fp1.y))
                         {

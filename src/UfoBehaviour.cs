@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// UFO moving right, then left.
+/// UFO moving right, then left, back and forth.
 /// </summary>
 public class UfoBehaviour : MonoBehaviour
 {
@@ -9,9 +9,11 @@ public class UfoBehaviour : MonoBehaviour
     Rigidbody2D ufo;
     
     private float ufoSpeed = 2f;
+    private float ufoway;
     void Awake()
     {
         ufo = GetComponent<Rigidbody2D>();
+        ufoway = Random.Range(0.8f, 3.2f);
     }
 
     // Update is called once per frame
@@ -21,9 +23,8 @@ public class UfoBehaviour : MonoBehaviour
     }
     void movimento()
     {
-        // The threshold is redrawn every frame and the timer never resets. Between 0.8 s and 3.2 s
-        // the direction can flip frame to frame, and after 3.2 s it always moves left.
-        float ufoway = Random.Range(0.8f, 3.2f);
+        // Each leg lasts ufoway seconds to the right and as long back to the left; then the timer
+        // restarts with a new ufoway.
         timePassedSinceLast += Time.deltaTime;
         if(timePassedSinceLast <= ufoway)
         {
@@ -32,6 +33,11 @@ public class UfoBehaviour : MonoBehaviour
         else
         {
             ufo.velocity = new Vector2(-ufoSpeed, ufo.velocity.y);
+        }
+        if(timePassedSinceLast >= 2 * ufoway)
+        {
+            timePassedSinceLast = 0;
+            ufoway = Random.Range(0.8f, 3.2f);
         }
     }
 }

@@ -23,7 +23,7 @@ public class removeRock : MonoBehaviour
     {
         var look = (BossAlienFocus.sharedInstance.currentActFocusFoot[0].transform.position - transform.position);
         var angle = Mathf.Atan2(look.y, look.x) * Mathf.Rad2Deg;
-        transform.rotation = Quaternion.AngleAxis(2.05f * angle, Vector3.forward);
+        transform.rotation = Quaternion.AngleAxis(angle, Vector3.forward);
 
         this.transform.position = Vector2.MoveTowards(this.transform.position,
             BossAlienFocus.sharedInstance.currentActFocusFoot[0].transform.position, Time.deltaTime * speedMeteor);

@@ -9,6 +9,7 @@ public class wormBehaviour : MonoBehaviour
     private float timePassedSinceLast;
     private float timeLastChangeDirecion;
     private float lifeMonster = 10;
+    private bool killed;
     public Rigidbody2D monsterBody;
     public GameObject monsterExplosion;
     private float monsterSpeed = 5f;
@@ -130,7 +131,10 @@ public class wormBehaviour : MonoBehaviour
     }
     public void KillEnemy()
     {
-        // Destroy takes effect at the end of the frame, so transform is still readable below.
+        // Destroy takes effect at the end of the frame, so transform is still readable below, and
+        // a second hit in the same step still reaches here; the drops come once.
+        if (killed) return;
+        killed = true;
         Destroy(gameObject);
         Instantiate(monsterExplosion, transform.position, transform.rotation);
         Instantiate(score, scorePosition.position, scorePosition.rotation);

@@ -75,8 +75,11 @@ public class GameplayJobTests
         Assert.Equal(20f, player.GetComponent<Rigidbody2D>().velocity.x, 2);
         s.Do("drag 250 300", "frames 1");
         Assert.Equal(10f, player.GetComponent<Rigidbody2D>().velocity.x, 2);
+        Assert.Equal(250f, s.Component<Joystick>().transform.position.x, 2);
         s.Do("enddrag", "frames 1");
         Assert.Equal(0f, s.Component<Joystick>().Horizontal);
+        s.Do("touch 0 ended 400 500", "frames 1", "touch 0 began 400 500", "frames 1", "touch 0 moved 100 500", "frames 1", "drag 100 300", "frames 1");
+        Assert.Equal(-20f, player.GetComponent<Rigidbody2D>().velocity.x, 2);
     }
 
     /// <summary>A tap fires the chosen weapon; the sword, axe and hand fire from their animation's event, the gatling after 0.2 s.</summary>
@@ -85,7 +88,7 @@ public class GameplayJobTests
     [InlineData("ActArmAlien", null, "energyShotDx(Clone)", 1)]
     [InlineData("ActArmThunder", null, "fireShotDx(Clone)", 1)]
     [InlineData("ActArmIce", null, "iceShotDx(Clone)", 3)]
-    [InlineData("Sword", "click SwordBlack Shooting", "BlackfireSx(Clone)", 1)]
+    [InlineData("Sword", "click SwordBlack Shooting", "BlackfireDx(Clone)", 1)]
     [InlineData("WaterCannon", null, "colliderWaterDX(Clone)", 1)]
     [InlineData("FireCannon", null, "colliderDX(Clone)", 1)]
     [InlineData("AirCannon", null, "colliderAirDX(Clone)", 1)]
@@ -105,17 +108,29 @@ public class GameplayJobTests
     }
 
     [Fact]
-    public void WithTheAirCannonAFirstFingerTapAlsoFiresTheFireCannonASecondFingerTapDoesNot()
+    public void WithTheAirCannonATapOfEitherFingerFiresOnlyTheAirCannon()
     {
         using var s = InLevel("Level4");
         s.Do("click InventarioManager AirCannon", "touch 0 began 100 500", "frames 1", "touch 0 stationary 100 500", "touch 1 began 900 500",
             "frames 1", "touch 0 stationary 100 500", "touch 1 ended 900 500", "frames 1");
         Assert.Equal(1, s.Component<AirCannon>().i);
         Assert.Equal(0, s.Component<FireCannon>().i);
-        s.Do("touch 0 ended 100 500", "frames 1");
+        s.Do("touch 0 ended 100 500", "frames 200");
+        Assert.Equal(0, s.Component<AirCannon>().i);
         s.Do(Tap);
         s.Do("frames 1");
-        Assert.Equal(1, s.Component<FireCannon>().i);
+        Assert.Equal(1, s.Component<AirCannon>().i);
+        Assert.Equal(0, s.Component<FireCannon>().i);
+    }
+
+    [Fact]
+    public void WhenTheSteeringFingerLiftsTheOtherFingersTapStillFires()
+    {
+        using var s = InLevel("Level1");
+        s.Do(RunRight);
+        s.Do("frames 1", "touch 0 stationary 400 500", "touch 1 began 900 500", "frames 1",
+            "touch 0 ended 400 500", "touch 1 stationary 900 500", "frames 1", "touch 0 ended 900 500", "frames 1");
+        Assert.Equal(1, s.Count("rocketRight(Clone)"));
     }
 
     [Fact]
@@ -203,6 +218,11 @@ public class GameplayJobTests
         {
             s.Do("frames 1");
             var laser = EngineHost.SceneObjects().FirstOrDefault(g => g.name == "BossLaserSx(Clone)");
+            if (laser != null && last != null && Vector2.Distance(laser.transform.position, last.Value) > 0.01f)
+            {
+                Vector3 step = laser.transform.position - last.Value, facing = laser.transform.right;
+                Assert.Equal(0f, facing.x * step.y - facing.y * step.x, 0.01f); // it faces where it flies
+            }
             if (laser != null) last = laser.transform.position;
             else if (last != null) break;
         }
@@ -223,6 +243,49 @@ public class GameplayJobTests
         player.transform.position = new Vector3(X("footFocus1"), 1);
         s.Do("frames 2");
         Assert.Same(Scene("footFocus1").GetComponent<FootFocus>(), s.Component<BossAlienFocus>().currentActFocusFoot[0]);
+    }
+
+    [Fact]
+    public void TheUfoPatrolsBackAndForthInWholeLegs()
+    {
+        using var s = InLevel("Level1");
+        var ufo = s.Component<UfoBehaviour>().GetComponent<Rigidbody2D>();
+        var legs = new System.Collections.Generic.List<int> { 0 };
+        float heading = 1;
+        for (int frame = 0; frame < 400; frame++)
+        {
+            s.Do("frames 1");
+            if (ufo.velocity.x * heading < 0) { heading = -heading; legs.Add(0); }
+            legs[legs.Count - 1]++;
+        }
+        Assert.True(legs.Count >= 3);
+        Assert.All(legs.Skip(1).SkipLast(1), frames => Assert.InRange(frames, 38, 162));
+    }
+
+    [Fact]
+    public void TheAirCannonKillsTheVehicleAlien()
+    {
+        using var s = InLevel("Level1");
+        s.Component<PlayerControll>().transform.position = Scene("alienVhl").position - new Vector3(4, 0);
+        s.Do("click InventarioManager AirCannon");
+        s.Do(Tap);
+        s.Do("frames 40");
+        Assert.Equal(0, s.Count("alienVhl"));
+        Assert.Equal(100, s.Get<int>("ManageGame", "score"));
+    }
+
+    [Fact]
+    public void EachHitOnTheFootScoresOnceAndItsDeathDropsItsCoinsOnce()
+    {
+        using var s = InLevel("Level3");
+        foreach (var dropsCoins in new[] { "evil", "spawner2" }) Scene(dropsCoins).gameObject.SetActive(false); // the shots fly on past the foot
+        Scene("volcano").position = Scene("Player").position + new Vector3(4, 0);
+        s.Do("click InventarioManager BlackHole", "click BlackHand Shooting", "frames 25");
+        Assert.Equal(100, s.Get<int>("ManageGame", "score"));
+        Assert.Equal(1, s.Count("scoreFx(Clone)"));
+        for (int hit = 1; hit < 11; hit++) s.Do("click BlackHand Shooting", "frames 25");
+        Assert.Equal(0, s.Count("volcano"));
+        Assert.Equal(15, s.Count("coinPickup(Clone)"));
     }
 
     [Fact]

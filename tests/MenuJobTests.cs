@@ -9,7 +9,7 @@ public class MenuJobTests
     public void MainMenuOpensLevelSelectShopAndExitAndATouchExplodes()
     {
         using var s = new Session();
-        s.Do("touch 0 began 500 500", "frames 1");
+        s.Do("touch 0 began 500 500", "frames 1", "touch 0 stationary 500 500", "frames 1");
         Assert.Equal(1, s.Count("explosion(Clone)"));
         s.Do("click ManagerMeny Shop", "frames 1");
         Assert.Contains("[negozio]", s.Screen);
@@ -59,6 +59,16 @@ public class MenuJobTests
         s.Do("click ManageGame MainMenù", "click ManagerMeny StartGame", "click ManagerSelectLevel Level1", "frames 10");
         Assert.Contains("  page1", s.Screen);
         Assert.DoesNotContain("page6", s.Screen);
+    }
+
+    [Fact]
+    public void Level2sSecondComicPageRunsItsOwn16Seconds()
+    {
+        using var s = new Session();
+        s.Do("click ManagerMeny StartGame", "click ManagerSelectLevel Level2", "frames 400", "click ManagerAnime SkipPage", "frames 500");
+        Assert.Contains("  page8", s.Screen);
+        s.Do("frames 310");
+        Assert.Contains("  panelTutorial3", s.Screen);
     }
 
     [Fact]

@@ -49,7 +49,7 @@ public class ShopJobTests
         Assert.Equal(0, s.Count("level1(Clone)"));
         Assert.Contains("[mainMenu]", s.Screen);
         s.Do("click InventarioManager RestarCamera");
-        Assert.Equal("MovimentCameraFiveLvl", s.Component<Animator>().playedState);
+        Assert.Equal("MovimentCameraFiveLvl", s.Get<Animator>("InventarioManager", "movimentoCamera").playedState);
     }
 
     [Fact]

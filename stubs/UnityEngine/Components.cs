@@ -101,9 +101,9 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        /// <summary>The name of the state last played, for a host to show.</summary>
+        /// <summary>The name of the state last played, for a host to show; a disabled Animator plays nothing.</summary>
         public string playedState { get; private set; }
-        public void Play(string stateName, int layer, float normalizedTime) => playedState = stateName;
+        public void Play(string stateName, int layer, float normalizedTime) { if (enabled) playedState = stateName; }
     }
 
     public class AudioSource : Behaviour

@@ -60,7 +60,9 @@ public class PlayerControll2 : MonoBehaviour
         // dragged its value is the one that stays; otherwise the keyboard's does.
         Movimento();
         if (j1.isMoving)
+        {
             MovimentoJoystick();
+        }
         ControlloMovimento();
         Animazione();
 

@@ -16,11 +16,11 @@ public class AirCannon : MonoBehaviour
         timePassed += Time.deltaTime;
         if (PlayerControll.sharedinstance.i == true && i == 1)
         {
-            GameObject bulletclone2 = (GameObject)Instantiate(Resources.Load("colliderAirDX"), boccaDaFuoco1.transform.position, transform.rotation);
+            Instantiate(Resources.Load("colliderAirDX"), boccaDaFuoco1.transform.position, transform.rotation);
         }
         else if (PlayerControll.sharedinstance.i == false && i == 1)
         {
-            GameObject bulletclone2 = (GameObject)Instantiate(Resources.Load("colliderAirSX"), boccaDaFuoco1.transform.position, transform.rotation);
+            Instantiate(Resources.Load("colliderAirSX"), boccaDaFuoco1.transform.position, transform.rotation);
         }
             if (timePassed >= delay)
         {

@@ -46,7 +46,7 @@ public class AttackWithEye : MonoBehaviour
                 if (nRaggi == 0)
                 {
                     nRaggi++;
-                    GameObject occhioEstCreator = (GameObject)Instantiate(Resources.Load("BossLaserSx"), occhioDaFuoco.transform.position, Quaternion.identity);
+                    Instantiate(Resources.Load("BossLaserSx"), occhioDaFuoco.transform.position, Quaternion.identity);
                 }
 
                 if (delayTimeEyeAttack>15)

@@ -32,12 +32,12 @@ public class Axe : MonoBehaviour
 
         if (PlayerControll.sharedinstance.i == true)
         {
-            GameObject bulletclone = (GameObject)Instantiate(Resources.Load("AxeDx"), boccaDaFuoco.transform.position, transform.rotation);
+            Instantiate(Resources.Load("AxeDx"), boccaDaFuoco.transform.position, transform.rotation);
             timePassed = 0;
         }
         else if (PlayerControll.sharedinstance.i == false)
         {
-            GameObject bulletclone = (GameObject)Instantiate(Resources.Load("AxeSx"), boccaDaFuoco.transform.position, transform.rotation);
+            Instantiate(Resources.Load("AxeSx"), boccaDaFuoco.transform.position, transform.rotation);
             timePassed = 0;
         }
     }

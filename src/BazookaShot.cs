@@ -43,9 +43,7 @@ public class BazookaShot : MonoBehaviour
         {
             if (timePassedSinceLast >= delayShot)
             {
-                GameObject bullet =
-                    (GameObject) Instantiate(Resources.Load("rocketRight"), boccaDaFuoco.transform.position,
-                        this.transform.rotation);
+                Instantiate(Resources.Load("rocketRight"), boccaDaFuoco.transform.position, this.transform.rotation);
                 timePassedSinceLast = 0;
             }
         }
@@ -53,9 +51,7 @@ public class BazookaShot : MonoBehaviour
         {
             if (timePassedSinceLast >= delayShot)
             {
-                GameObject bullet =
-                    (GameObject) Instantiate(Resources.Load("rocketLeft"), boccaDaFuoco.transform.position,
-                        this.transform.rotation);
+                Instantiate(Resources.Load("rocketLeft"), boccaDaFuoco.transform.position, this.transform.rotation);
                 timePassedSinceLast = 0;
             }
         }
@@ -69,8 +65,7 @@ public class BazookaShot : MonoBehaviour
             timePassedSinceLast = 0;    
             if (TutorialPlayerr.sharedInstance.a == 1)
             {
-                GameObject bomb = (GameObject) Instantiate(Resources.Load("bombDx"), boccaDaFuoco.transform.position,
-                    this.transform.rotation);
+                Instantiate(Resources.Load("bombDx"), boccaDaFuoco.transform.position, this.transform.rotation);
                 Bomb -= 1;
                 numberBomb.text = (Bomb).ToString();
                 
@@ -78,8 +73,7 @@ public class BazookaShot : MonoBehaviour
             }
             else if (TutorialPlayerr.sharedInstance.a == 0)
             {timePassedSinceLast = 0;
-                GameObject bomb = (GameObject) Instantiate(Resources.Load("bombSx"), boccaDaFuoco.transform.position,
-                    this.transform.rotation);
+                Instantiate(Resources.Load("bombSx"), boccaDaFuoco.transform.position, this.transform.rotation);
                 Bomb -= 1;
                 numberBomb.text = (Bomb).ToString();
             }

@@ -35,12 +35,12 @@ public class BlackHand : MonoBehaviour
         if (PlayerControll.sharedinstance.i)
         {
             // Resources.Load needs these prefabs under a Resources folder.
-            var dxShoot = (GameObject)Instantiate(Resources.Load("BlackHoleShotDx"), boccaDaFuoco.transform.position, transform.rotation);
+            Instantiate(Resources.Load("BlackHoleShotDx"), boccaDaFuoco.transform.position, transform.rotation);
             timePassed = 0;
         }
         else if (!PlayerControll.sharedinstance.i)
         {
-            var sxShoot = (GameObject)Instantiate(Resources.Load("BlackHoleShotSx"), boccaDaFuoco.transform.position, transform.rotation);
+            Instantiate(Resources.Load("BlackHoleShotSx"), boccaDaFuoco.transform.position, transform.rotation);
             timePassed = 0;
         }
     }

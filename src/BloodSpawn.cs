@@ -19,11 +19,11 @@ public class BloodSpawn : MonoBehaviour
         int spawn = Random.Range(0, 2);
         if (spawn == 0)
         {
-            GameObject allbloddactive = Instantiate(allBlood[0], transform.position, Quaternion.identity);
+            Instantiate(allBlood[0], transform.position, Quaternion.identity);
         }
         else if (spawn == 1)
         {
-            GameObject allbloddactive = Instantiate(allBlood[1], transform.position, Quaternion.identity);
+            Instantiate(allBlood[1], transform.position, Quaternion.identity);
         }
     }
 }

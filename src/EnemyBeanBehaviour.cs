@@ -126,13 +126,13 @@ public class EnemyBeanBehaviour : MonoBehaviour
             // side until the reset below sets s back to 0.
             if(directionMoviment == false && s <= 0.1){
                 s++;
-                GameObject iceShotLeft = (GameObject) Instantiate(Resources.Load("iceShotEnemySx"),boccaDaFuoco.transform.position,transform.rotation);
-                GameObject iceShotLeft2 = (GameObject) Instantiate(Resources.Load("iceShotEnemySx"),boccaDaFuoco2.transform.position,transform.rotation);
+                Instantiate(Resources.Load("iceShotEnemySx"),boccaDaFuoco.transform.position,transform.rotation);
+                Instantiate(Resources.Load("iceShotEnemySx"),boccaDaFuoco2.transform.position,transform.rotation);
             }
             if (directionMoviment == true && s <= 0.1){
                 s++;
-                GameObject iceShotLeft = (GameObject) Instantiate(Resources.Load("iceShotEnemyDx"),boccaDaFuoco.transform.position,transform.rotation);
-                GameObject iceShotLeft2 = (GameObject) Instantiate(Resources.Load("iceShotEnemyDx"),boccaDaFuoco2.transform.position,transform.rotation);
+                Instantiate(Resources.Load("iceShotEnemyDx"),boccaDaFuoco.transform.position,transform.rotation);
+                Instantiate(Resources.Load("iceShotEnemyDx"),boccaDaFuoco2.transform.position,transform.rotation);
             }
         }
         // Reset happens 2 seconds after firing opens, e.g. at 7 seconds with attackCarrot 5.

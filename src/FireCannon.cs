@@ -19,11 +19,11 @@ public class FireCannon : MonoBehaviour
         // active.
         if(PlayerControll.sharedinstance.i && i == 1)
         {
-            var dxShoot = (GameObject)Instantiate(Resources.Load("colliderDX"), boccaDaFuoco1.transform.position, transform.rotation);
+            Instantiate(Resources.Load("colliderDX"), boccaDaFuoco1.transform.position, transform.rotation);
         }
         else if(PlayerControll.sharedinstance.i == false && i == 1)
         {
-            var sxShoot = (GameObject)Instantiate(Resources.Load("colliderSX"), boccaDaFuoco1.transform.position, transform.rotation);
+            Instantiate(Resources.Load("colliderSX"), boccaDaFuoco1.transform.position, transform.rotation);
         }
       if(timePassed >= delay)
         {

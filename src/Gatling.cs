@@ -64,13 +64,13 @@ public class Gatling : MonoBehaviour {
             // giving one shot per muzzle every 0.4 s.
             if (timedelayBullet >= 0.2f && a == 0)
             {
-                GameObject bullet = (GameObject)Instantiate(Resources.Load("BulletRight"), boccaDaFuoco.transform.position, transform.rotation);
+                Instantiate(Resources.Load("BulletRight"), boccaDaFuoco.transform.position, transform.rotation);
 
                 a = 1;
             }
             if (timedelayBullet >= 0.4f && a == 1)
             {
-                GameObject bullet = (GameObject)Instantiate(Resources.Load("BulletRight"), boccaDaFuoco2.transform.position, transform.rotation);
+                Instantiate(Resources.Load("BulletRight"), boccaDaFuoco2.transform.position, transform.rotation);
 
                 a = 0;
                 timedelayBullet = 0;
@@ -84,13 +84,13 @@ public class Gatling : MonoBehaviour {
         {
             if (timedelayBullet >= 0.2f && a == 0)
             {
-                GameObject bullet = (GameObject)Instantiate(Resources.Load("BulletLeft"), boccaDaFuoco.transform.position, transform.rotation);
+                Instantiate(Resources.Load("BulletLeft"), boccaDaFuoco.transform.position, transform.rotation);
 
                 a = 1;
             }
             if (timedelayBullet >= 0.4f && a == 1)
             {
-                GameObject bullet = (GameObject)Instantiate(Resources.Load("BulletLeft"), boccaDaFuoco2.transform.position, transform.rotation);
+                Instantiate(Resources.Load("BulletLeft"), boccaDaFuoco2.transform.position, transform.rotation);
 
                 a = 0;
                 timedelayBullet = 0;

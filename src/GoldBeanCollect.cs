@@ -37,7 +37,7 @@ public class GoldBeanCollect : MonoBehaviour {
     {
         isCollect = true;
         HideCoin();
-        GameObject vc = (GameObject)Instantiate(sound, transform.position, transform.rotation);
+        Instantiate(sound, transform.position, transform.rotation);
         ManageGame.manager.AddGoldBean();
     }
 

@@ -50,9 +50,9 @@ public class IceShot : MonoBehaviour {
 
 			if (timePassedSinceLast >= delayShot) {
 
-				var ice = Instantiate (Resources.Load ("iceShotDx"), boccaDaFuoco.transform.position, transform.rotation);
-				var ice2 = Instantiate (Resources.Load ("iceShotDx"), boccaDaFuoco2.transform.position, transform.rotation);
-				var ice3 = Instantiate (Resources.Load ("iceShotDx"), boccaDaFuoco3.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("iceShotDx"), boccaDaFuoco.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("iceShotDx"), boccaDaFuoco2.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("iceShotDx"), boccaDaFuoco3.transform.position, transform.rotation);
 
 				// The cooldown resets only when a shot is actually fired.
 				timePassedSinceLast = 0;	
@@ -64,9 +64,9 @@ public class IceShot : MonoBehaviour {
 			if (timePassedSinceLast >= delayShot) {
 
 			
-				var ice = Instantiate (Resources.Load ("iceShotSx"), boccaDaFuoco.transform.position, transform.rotation);
-				var ice2 = Instantiate (Resources.Load ("iceShotSx"), boccaDaFuoco2.transform.position, transform.rotation);
-				var ice3 = Instantiate (Resources.Load ("iceShotSx"), boccaDaFuoco3.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("iceShotSx"), boccaDaFuoco.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("iceShotSx"), boccaDaFuoco2.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("iceShotSx"), boccaDaFuoco3.transform.position, transform.rotation);
 
 				timePassedSinceLast = 0;	
 				

@@ -48,7 +48,7 @@ public class LaserShot : MonoBehaviour {
 
 			if (timePassedSinceLast >= delayShot) {
 
-				var ice = Instantiate (Resources.Load ("energyShotDx"), boccaDaFuoco.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("energyShotDx"), boccaDaFuoco.transform.position, transform.rotation);
 
 				timePassedSinceLast = 0;	
 				
@@ -59,7 +59,7 @@ public class LaserShot : MonoBehaviour {
 			if (timePassedSinceLast >= delayShot) {
 
 			
-				var ice = Instantiate (Resources.Load ("energyShotSx"), boccaDaFuoco.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("energyShotSx"), boccaDaFuoco.transform.position, transform.rotation);
 
 				timePassedSinceLast = 0;	
 				

@@ -491,7 +491,7 @@ public class ManageGame : MonoBehaviour
         if ((numberLevel == 1) && (levelAct == false))
         {
             levelAct = true;
-            GameObject level = (GameObject)Instantiate(allLevel[0], positionLvl1.transform.position, Quaternion.identity);
+            GameObject level = Instantiate(allLevel[0], positionLvl1.transform.position, Quaternion.identity);
             infiniteTIme = 120;
 
             timeRewardCoins = timeRewardCoins + 120;
@@ -502,7 +502,7 @@ public class ManageGame : MonoBehaviour
         if ((numberLevel == 2) && (levelAct == false))
         {
             levelAct = true;
-            GameObject level = (GameObject)Instantiate(allLevel[1], positionLvl2.transform.position, Quaternion.identity);
+            GameObject level = Instantiate(allLevel[1], positionLvl2.transform.position, Quaternion.identity);
             infiniteTIme = 120;
             timeRewardCoins = timeRewardCoins + 120;
             PlayerPrefs.SetInt("time", timeRewardCoins);
@@ -512,7 +512,7 @@ public class ManageGame : MonoBehaviour
         if ((numberLevel == 3) && (levelAct == false))
         {
             levelAct = true;
-            GameObject level = (GameObject)Instantiate(allLevel[2], positionLvl3.transform.position, Quaternion.identity);
+            GameObject level = Instantiate(allLevel[2], positionLvl3.transform.position, Quaternion.identity);
             infiniteTIme = 120;
 
             timeRewardCoins = timeRewardCoins + 120;
@@ -523,7 +523,7 @@ public class ManageGame : MonoBehaviour
         if ((numberLevel == 4) && (levelAct == false))
         {
             levelAct = true;
-            GameObject level = (GameObject)Instantiate(allLevel[3], positionLvl3.transform.position, Quaternion.identity);
+            GameObject level = Instantiate(allLevel[3], positionLvl3.transform.position, Quaternion.identity);
             infiniteTIme = 120;
 
             timeRewardCoins = timeRewardCoins + 120;
@@ -535,7 +535,7 @@ public class ManageGame : MonoBehaviour
         {
             levelAct = true;
 
-            GameObject level = (GameObject)Instantiate(allLevel[4], positionLvl3.transform.position, Quaternion.identity);
+            GameObject level = Instantiate(allLevel[4], positionLvl3.transform.position, Quaternion.identity);
             // Level 5 lasts 180 seconds, and level 7 lasts 30. The others get 120.
             infiniteTIme = 180;
 
@@ -553,7 +553,7 @@ public class ManageGame : MonoBehaviour
 
             timeRewardCoins = timeRewardCoins + 120;
             PlayerPrefs.SetInt("time", timeRewardCoins);
-            GameObject level = (GameObject)Instantiate(allLevel[5], positionLvl1.transform.position, Quaternion.identity);
+            GameObject level = Instantiate(allLevel[5], positionLvl1.transform.position, Quaternion.identity);
             currentLvl.Add(level);
         }
     }
@@ -574,7 +574,7 @@ public class ManageGame : MonoBehaviour
             if (levelAct == false)
             {
                 levelAct = true;
-                GameObject level = (GameObject)Instantiate(allLevel[0], positionLvl1.transform.position, Quaternion.identity);
+                GameObject level = Instantiate(allLevel[0], positionLvl1.transform.position, Quaternion.identity);
                 infiniteTIme = 120;
                 currentLvl.Add(level);
             }
@@ -586,7 +586,7 @@ public class ManageGame : MonoBehaviour
             if (levelAct == false)
             {
                 levelAct = true;
-                GameObject level = (GameObject)Instantiate(allLevel[1], positionLvl2.transform.position, Quaternion.identity);
+                GameObject level = Instantiate(allLevel[1], positionLvl2.transform.position, Quaternion.identity);
                 infiniteTIme = 120;
                 currentLvl.Add(level);
             }
@@ -598,7 +598,7 @@ public class ManageGame : MonoBehaviour
             if (levelAct == false)
             {
                 levelAct = true;
-                GameObject level = (GameObject)Instantiate(allLevel[2], positionLvl3.transform.position, Quaternion.identity);
+                GameObject level = Instantiate(allLevel[2], positionLvl3.transform.position, Quaternion.identity);
                 infiniteTIme = 120;
                 currentLvl.Add(level);
             }
@@ -610,7 +610,7 @@ public class ManageGame : MonoBehaviour
             if (levelAct == false)
             {
                 levelAct = true;
-                GameObject level = (GameObject)Instantiate(allLevel[3], positionLvl3.transform.position, Quaternion.identity);
+                GameObject level = Instantiate(allLevel[3], positionLvl3.transform.position, Quaternion.identity);
                 infiniteTIme = 120;
                 currentLvl.Add(level);
             }
@@ -623,7 +623,7 @@ public class ManageGame : MonoBehaviour
             {
                 levelAct = true;
                 infiniteTIme = 180;
-                GameObject level = (GameObject)Instantiate(allLevel[4], positionLvl3.transform.position, Quaternion.identity);
+                GameObject level = Instantiate(allLevel[4], positionLvl3.transform.position, Quaternion.identity);
                 currentLvl.Add(level);
             }
         }
@@ -635,7 +635,7 @@ public class ManageGame : MonoBehaviour
             {
                 levelAct = true;
                 infiniteTIme = 30;
-                GameObject level = (GameObject)Instantiate(allLevel[5], positionLvl1.transform.position, Quaternion.identity);
+                GameObject level = Instantiate(allLevel[5], positionLvl1.transform.position, Quaternion.identity);
                 currentLvl.Add(level);
             }
         }

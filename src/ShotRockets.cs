@@ -62,7 +62,7 @@ public class ShotRockets : MonoBehaviour {
 
 			if (timePassedSinceLast >= delayShot) {
 
-				var bullet = Instantiate (Resources.Load ("rocketRight"), boccaDaFuoco.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("rocketRight"), boccaDaFuoco.transform.position, transform.rotation);
 
 				timePassedSinceLast = 0;	
 				
@@ -72,7 +72,7 @@ public class ShotRockets : MonoBehaviour {
 
 			if (timePassedSinceLast >= delayShot) {
 			
-				var bullet = Instantiate (Resources.Load ("rocketLeft"), boccaDaFuoco.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("rocketLeft"), boccaDaFuoco.transform.position, transform.rotation);
 
 				timePassedSinceLast = 0;	
 				
@@ -92,7 +92,7 @@ public class ShotRockets : MonoBehaviour {
 
 			if (PlayerControll.sharedinstance.i == true) {
 
-				var bullet = Instantiate (Resources.Load ("bombDx"), boccaDaFuoco.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("bombDx"), boccaDaFuoco.transform.position, transform.rotation);
 				
 				Bomb--;
 				
@@ -104,7 +104,7 @@ public class ShotRockets : MonoBehaviour {
 
 				timePassedSinceLast = 0;
 							
-				var bullet = Instantiate (Resources.Load ("bombSx"), boccaDaFuoco.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("bombSx"), boccaDaFuoco.transform.position, transform.rotation);
 				
 				Bomb--;
 				

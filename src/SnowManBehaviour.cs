@@ -117,13 +117,13 @@ public class SnowManBehaviour : MonoBehaviour
             if (!directionMoviment && s <= 1)
             {
                 s++;
-                GameObject instanza = (GameObject)Instantiate(Resources.Load("carrotShotSx"), boccaDaFuoco.transform.position, transform.rotation);
+                Instantiate(Resources.Load("carrotShotSx"), boccaDaFuoco.transform.position, transform.rotation);
             }
 
             if (directionMoviment && s <= 1)
             {
                 s++;
-                GameObject instanza = (GameObject)Instantiate(Resources.Load("carrotShotDx"), boccaDaFuoco.transform.position, transform.rotation);
+                Instantiate(Resources.Load("carrotShotDx"), boccaDaFuoco.transform.position, transform.rotation);
             }
         }
 

@@ -27,16 +27,12 @@ public class SwordBlack : MonoBehaviour
     {
         if (PlayerControll.sharedinstance.i)
         {
-            GameObject bullet =
-                (GameObject) Instantiate(Resources.Load("BlackfireDx"), boccaDaFuoco.transform.position,
-                    this.transform.rotation);
+            Instantiate(Resources.Load("BlackfireDx"), boccaDaFuoco.transform.position, this.transform.rotation);
             timePassed = 0;
         }
         else if (!PlayerControll.sharedinstance.i)
         {
-            GameObject bullet =
-                (GameObject) Instantiate(Resources.Load("BlackfireSx"), boccaDaFuoco.transform.position,
-                    this.transform.rotation);
+            Instantiate(Resources.Load("BlackfireSx"), boccaDaFuoco.transform.position, this.transform.rotation);
             timePassed = 0;        }
     }
 

@@ -16,12 +16,10 @@ public class TeslaWeapon : MonoBehaviour
         
         if (PlayerControll.sharedinstance.i && i==1)
         {
-             GameObject bullet = (GameObject) Instantiate(Resources.Load("colliderAirDX"),boccaDaFuoco1.transform.position,
-                 this.transform.rotation);
+             Instantiate(Resources.Load("colliderAirDX"),boccaDaFuoco1.transform.position, this.transform.rotation);
         }else if (!PlayerControll.sharedinstance.i && i==1)
         {
-            GameObject bullet = (GameObject) Instantiate(Resources.Load("colliderAirSX"),boccaDaFuoco1.transform.position,
-                this.transform.rotation);
+            Instantiate(Resources.Load("colliderAirSX"),boccaDaFuoco1.transform.position, this.transform.rotation);
         }
         if (timePassed >= delay)
         {

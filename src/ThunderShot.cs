@@ -46,7 +46,7 @@ public class ThunderShot : MonoBehaviour {
 
 			if (timePassedSinceLast >= delayShot) {
 
-				var thunder = Instantiate (Resources.Load ("fireShotDx"), boccaDaFuoco.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("fireShotDx"), boccaDaFuoco.transform.position, transform.rotation);
 
 				timePassedSinceLast = 0;	
 				
@@ -57,7 +57,7 @@ public class ThunderShot : MonoBehaviour {
 			if (timePassedSinceLast >= delayShot) {
 
 			
-				var thunder = Instantiate (Resources.Load ("fireShotSx"), boccaDaFuoco.transform.position, transform.rotation);
+				Instantiate (Resources.Load ("fireShotSx"), boccaDaFuoco.transform.position, transform.rotation);
 
 				timePassedSinceLast = 0;	
 				

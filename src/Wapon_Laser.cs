@@ -12,7 +12,7 @@ public class Wapon_Laser : MonoBehaviour {
 	/// </summary>
 	void Shooting(){
 
-		var right = Instantiate (Resources.Load ("LaserSx"), boccaDaFuocodx.transform.position, transform.rotation);
-		var left = Instantiate (Resources.Load ("LaserDx"), boccaDaFuocosx.transform.position, transform.rotation);
+		Instantiate (Resources.Load ("LaserSx"), boccaDaFuocodx.transform.position, transform.rotation);
+		Instantiate (Resources.Load ("LaserDx"), boccaDaFuocosx.transform.position, transform.rotation);
 	}
 }

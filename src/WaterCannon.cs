@@ -28,12 +28,12 @@ public class WaterCannon : MonoBehaviour {
 
 			
 
-			var Collider = Instantiate (Resources.Load ("colliderWaterDX"),boccaDaFuoco1.transform.position, transform.rotation);
+			Instantiate (Resources.Load ("colliderWaterDX"),boccaDaFuoco1.transform.position, transform.rotation);
 		}
 
 		else if (PlayerControll.sharedinstance.i == false && i == 1) {
 			
-			var Collider = Instantiate (Resources.Load ("colliderWaterSX"), boccaDaFuoco1.transform.position, transform.rotation);
+			Instantiate (Resources.Load ("colliderWaterSX"), boccaDaFuoco1.transform.position, transform.rotation);
 
 		}
 

@@ -68,7 +68,7 @@ public class AlienBehaviour : MonoBehaviour
                 directionMoviment = false;
                 timeLastChangeDirecion = 0;
             }
-            else if ((directionChunck == 1))
+            else if (directionChunck == 1)
             {
                 directionMoviment = true;
                 timeLastChangeDirecion = 0;

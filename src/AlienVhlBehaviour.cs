@@ -62,7 +62,7 @@ public class AlienVhlBehaviour : MonoBehaviour
                 directionMoviment = false;
                 timeLastChangeDirecion = 0;
             }
-            else if ((directionChunck == 1))
+            else if (directionChunck == 1)
             {
                 directionMoviment = true;
                 timeLastChangeDirecion = 0;

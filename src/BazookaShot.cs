@@ -32,7 +32,7 @@ public class BazookaShot : MonoBehaviour
         if (Bomb <= 2)
         {
             Bomb += 1;
-            numberBomb.text = (Bomb).ToString();
+            numberBomb.text = Bomb.ToString();
         }
     }
 
@@ -67,7 +67,7 @@ public class BazookaShot : MonoBehaviour
             {
                 Instantiate(Resources.Load("bombDx"), boccaDaFuoco.transform.position, this.transform.rotation);
                 Bomb -= 1;
-                numberBomb.text = (Bomb).ToString();
+                numberBomb.text = Bomb.ToString();
                 
                 
             }
@@ -75,7 +75,7 @@ public class BazookaShot : MonoBehaviour
             {timePassedSinceLast = 0;
                 Instantiate(Resources.Load("bombSx"), boccaDaFuoco.transform.position, this.transform.rotation);
                 Bomb -= 1;
-                numberBomb.text = (Bomb).ToString();
+                numberBomb.text = Bomb.ToString();
             }
         }
     }

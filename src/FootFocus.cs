@@ -53,9 +53,9 @@ public class FootFocus : MonoBehaviour
         // Switches only while the foot boss has no meteors active.
         if (otherCollider.tag == "Player" && BIgFootBehaviour.sharedInstance.currentMeteor.Count<1)
         {
-            focusActive = (a);
+            focusActive = a;
             AtcLocalFocus();
-            focusActive = (0);
+            focusActive = 0;
 
         }
     }

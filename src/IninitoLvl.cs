@@ -71,7 +71,7 @@ public class IninitoLvl : MonoBehaviour {
 
             }
 
-            ManageGame.manager.timeLvl.enabled = false; ;
+            ManageGame.manager.timeLvl.enabled = false;
             // Sets the endless-mode timer to 32 s for the wave just spawned.
             ManageGame.manager.infiniteTIme = 32f;
             // Self-destroy means this fires only once per instance.

@@ -588,7 +588,7 @@ public class PlayerControll : MonoBehaviour
         // Each enemy trigger entry costs a flat 10 life.
         if (otherCollider.tag == "Enemy")
         {
-            lifePlayer = lifePlayer - (10);
+            lifePlayer = lifePlayer - 10;
             Debug.Log("il fagiolo è stato ferito e il suo livello di vita è " + lifePlayer);
 
             if (lifePlayer <= 0)
@@ -609,7 +609,7 @@ public class PlayerControll : MonoBehaviour
         // Calls DestroyPlayer regardless, but it acts only once life reaches zero or below.
         if (otherCollider.tag == "FlashEnemy")
         {
-            lifePlayer = lifePlayer - (30);
+            lifePlayer = lifePlayer - 30;
             lifeBar.rectTransform.sizeDelta = new Vector2(lifePlayer, 100);
             DestroyPlayer();
         }

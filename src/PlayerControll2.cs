@@ -379,7 +379,7 @@ public class PlayerControll2 : MonoBehaviour
     {
         if (otherCollider.tag == "Enemy")
         {
-            lifePlayer = lifePlayer - (10);
+            lifePlayer = lifePlayer - 10;
             Debug.Log("il fagiolo è stato ferito e il suo livello di vita è " + lifePlayer);
 
             if (lifePlayer <= 0)

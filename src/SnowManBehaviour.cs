@@ -184,7 +184,7 @@ public class SnowManBehaviour : MonoBehaviour
     {
         if (otherCollider.tag == "Bullet")
         {
-            lifeMonster = lifeMonster - (4);
+            lifeMonster = lifeMonster - 4;
             Debug.Log("l'alieno è stato colpito e gli hai tolto " + lifeMonster);
 
             // Strictly below zero: 10 life takes 4 hits (10, 6, 2, -2).

@@ -58,10 +58,10 @@ public class focusMeteor : MonoBehaviour
             // does nothing.
             if (AlienSpawner2.sharedInstance.currentsAlien.Count == 0 || AlienSpawner2.sharedInstance.currentsAlien.Count < 1)
             {
-                focusActive = (a);
+                focusActive = a;
                 AtcLocalFocus();
                 // Cleared right after use so focusActive is nonzero only during the switch.
-                focusActive = (0);
+                focusActive = 0;
             }
         }
     }

@@ -99,7 +99,7 @@ public class wormBehaviour : MonoBehaviour
     public void AttackDistance()
     {
         // The player takes damage only within 2 units, checked once per 2 s cycle.
-        if ((Vector2.Distance(monsterBody.transform.position, PlayerControll.sharedinstance.transform.position)) < 2f)
+        if (Vector2.Distance(monsterBody.transform.position, PlayerControll.sharedinstance.transform.position) < 2f)
         {
             Attack();
         }

@@ -5,7 +5,7 @@ public class Axe : MonoBehaviour
     public GameObject boccaDaFuoco;
     public Animator attacco;
     public float timePassed = 0f;
-    private int i;
+    private int playing;
     public float  delay=1.3f;
 
     // Start is called before the first frame update
@@ -17,7 +17,7 @@ public class Axe : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (i == 1)
+        if (playing == 1)
         {
             timePassed += Time.deltaTime;
         }
@@ -44,17 +44,17 @@ public class Axe : MonoBehaviour
 
     public void AnimationAxe()
     {   
-        if (i==0)
+        if (playing==0)
         {
             attacco.Play("MovimentCameraFiveLvl", -1, 0f);
-            i = 1;
+            playing = 1;
             attacco.enabled = true;
         }
     }
     public void NoAnimation()
     {
         timePassed = 0;
-        i = 0;
+        playing = 0;
         attacco.enabled = false;
     }
 }

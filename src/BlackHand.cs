@@ -8,7 +8,7 @@ public class BlackHand : MonoBehaviour
     public GameObject boccaDaFuoco;
     public Animator attacco;
     public float timePassed;
-    private int i = 0;
+    private int playing = 0;
     public float delay = 1.3f;
     // Start is called before the first frame update
     void Start()
@@ -21,7 +21,7 @@ public class BlackHand : MonoBehaviour
     {
         // The timer advances only while the animation runs. After 1.3 s the animator is switched
         // off.
-        if (i == 1)
+        if (playing == 1)
         {
             timePassed += Time.deltaTime;
         }
@@ -47,17 +47,17 @@ public class BlackHand : MonoBehaviour
     public void AnimationHand()
     {
         // Ignored while already playing, so repeated calls don't restart the animation.
-        if (i == 0)
+        if (playing == 0)
         {
             attacco.Play("MovimentCameraFiveLvl", -1, 0f);
-            i = 1;
+            playing = 1;
             attacco.enabled = true;
         }
     }
     public void NoAnimation()
     {
         timePassed = 0;
-        i = 0;
+        playing = 0;
         attacco.enabled = false;
     }
 }

@@ -96,20 +96,20 @@ public class BossAlien: MonoBehaviour {
         Vector3 targetDirecion = target.position - eyeInternal.transform.position;
 
         if(directionMoviment == true) {
-            Vector2 e = targetDirecion;
+            Vector2 pupil = targetDirecion;
             // Clamping the eye offset to a small box keeps the pupil inside the eye, whatever the
             // player's distance.
-            e.x = Mathf.Clamp(e.x, -0.5f, 0.3f);
-            e.y = Mathf.Clamp(e.y, -0.1f, 0.5f);
-            eyeInternal.transform.localPosition = e;
+            pupil.x = Mathf.Clamp(pupil.x, -0.5f, 0.3f);
+            pupil.y = Mathf.Clamp(pupil.y, -0.1f, 0.5f);
+            eyeInternal.transform.localPosition = pupil;
         }
         else if(directionMoviment == false) {
             // When facing the other way the sprite is mirrored by a negative x scale, so the
             // direction is negated to keep the pupil pointing at the player.
-            Vector2 e = -targetDirecion;
-            e.x = Mathf.Clamp(e.x, -0.5f, 0.3f);
-            e.y = Mathf.Clamp(e.y, -0.1f, 0.5f);
-            eyeInternal.transform.localPosition = e;
+            Vector2 pupil = -targetDirecion;
+            pupil.x = Mathf.Clamp(pupil.x, -0.5f, 0.3f);
+            pupil.y = Mathf.Clamp(pupil.y, -0.1f, 0.5f);
+            eyeInternal.transform.localPosition = pupil;
         }
     }
 

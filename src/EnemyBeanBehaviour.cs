@@ -21,7 +21,7 @@ public class EnemyBeanBehaviour : MonoBehaviour
     /// Seconds between ice volleys; a volley window runs from 5 to 7 seconds, then the timer
     /// restarts.
     /// </summary>
-    private float attackCarrot = 5 ;
+    private float attackIce = 5 ;
     public Transform boccaDaFuoco;
     public Transform boccaDaFuoco2;
     public GameObject bazookaIceWin;
@@ -37,7 +37,7 @@ public class EnemyBeanBehaviour : MonoBehaviour
 
     private float timeLastChangeDirecion = 0;
     public float timeAttack = 2f;
-    private int s;
+    private int volleys;
     /// <summary>
     /// Section one is switched on and section two off here; KillEnemy reverses this but for
     /// spawner2, which Passaggio2Five wakes as the player enters section two.
@@ -121,24 +121,24 @@ public class EnemyBeanBehaviour : MonoBehaviour
     }
     public void FlashAttack(){
         //fiamme attacco
-        if(timePassedSinceLast >= attackCarrot ){
-            // s counts volleys in the current window; the check lets only one volley through per
-            // side until the reset below sets s back to 0.
-            if(directionMoviment == false && s <= 0.1){
-                s++;
+        if(timePassedSinceLast >= attackIce ){
+            // volleys counts those fired in the current window; the check lets only one through per
+            // side until the reset below sets volleys back to 0.
+            if(directionMoviment == false && volleys <= 0.1){
+                volleys++;
                 Instantiate(Resources.Load("iceShotEnemySx"),boccaDaFuoco.transform.position,transform.rotation);
                 Instantiate(Resources.Load("iceShotEnemySx"),boccaDaFuoco2.transform.position,transform.rotation);
             }
-            if (directionMoviment == true && s <= 0.1){
-                s++;
+            if (directionMoviment == true && volleys <= 0.1){
+                volleys++;
                 Instantiate(Resources.Load("iceShotEnemyDx"),boccaDaFuoco.transform.position,transform.rotation);
                 Instantiate(Resources.Load("iceShotEnemyDx"),boccaDaFuoco2.transform.position,transform.rotation);
             }
         }
-        // Reset happens 2 seconds after firing opens, e.g. at 7 seconds with attackCarrot 5.
-        if(timePassedSinceLast >= attackCarrot+2){
+        // Reset happens 2 seconds after firing opens, e.g. at 7 seconds with attackIce 5.
+        if(timePassedSinceLast >= attackIce+2){
                 timePassedSinceLast = 0;
-                s = 0;
+                volleys = 0;
             }
     }
 
@@ -153,8 +153,8 @@ public class EnemyBeanBehaviour : MonoBehaviour
     //FUNZIONE SMERALDO
     public void Smeraldo(){
         // Range(0,10) gives 0 to 9, so the gem drops with a one in ten chance.
-        int numberRandomStrada = UnityEngine.Random.Range(0,10);
-        if(numberRandomStrada == 5){
+        int randomChance = UnityEngine.Random.Range(0,10);
+        if(randomChance == 5){
            Instantiate(smeraldo,transform.position,transform.rotation);
         }
     }

@@ -11,7 +11,7 @@ public class EvilBehaviour : MonoBehaviour
     public GameObject evilExplosion;
     public GameObject coin;
     public GameObject evil;
-    private int s;
+    private int flashIndex;
    
     public float timePassedSinceLast;
     private float delaySpawn = 4f;
@@ -26,7 +26,7 @@ public class EvilBehaviour : MonoBehaviour
     public GameObject lifeBar;
     public GameObject hornSpawner;
     private bool act = true;
-    private bool i;
+    private bool delayDrawn;
     private int killed;
     private int numberSpawn;
     /// <summary>
@@ -69,17 +69,18 @@ public class EvilBehaviour : MonoBehaviour
     }
 
     public void ActHorn(){
-        // i marks that this cycle's delay has been drawn; Range(3,7) on ints gives 3 to 6 seconds.
-        if(!i && act == true){
+        // delayDrawn marks that this cycle's delay has been drawn; Range(3,7) on ints gives 3 to 6
+        // seconds.
+        if(!delayDrawn && act == true){
             lightAct = UnityEngine.Random.Range(3,7);
-            i = true;
+            delayDrawn = true;
         }
-        if(timePassedSinceLast >= lightAct && i && act == true){
-            i = true;
+        if(timePassedSinceLast >= lightAct && delayDrawn && act == true){
+            delayDrawn = true;
             hornSpawner.SetActive(true);
         }
-        // SpawnerFlash sets act to false, so the flash is chosen once per cycle and s stays fixed
-        // until the spawn.
+        // SpawnerFlash sets act to false, so the flash is chosen once per cycle and flashIndex stays
+        // fixed until the spawn.
         if(timePassedSinceLast >= lightAct+1 && act ==true ){
             SpawnerFlash();
         }
@@ -97,23 +98,23 @@ public class EvilBehaviour : MonoBehaviour
     //creo una cascat di cerchi x dirli dove tirare l'alieno
     public void SpawnerFlash(){
             flash.SetActive(true);
-            // s picks both the lit flash and, in spawnMonster, the spawn point with the same
+            // flashIndex picks both the lit flash and, in spawnMonster, the spawn point with the same
             // index.
-            s = UnityEngine.Random.Range(0,3);
-            if(s == 0){
+            flashIndex = UnityEngine.Random.Range(0,3);
+            if(flashIndex == 0){
                 flash1.SetActive(true);
                 flash2.SetActive(false);
                 flash3.SetActive(false);
                 act = false;
                
             }
-            else if(s == 1){
+            else if(flashIndex == 1){
                 flash1.SetActive(false);
                 flash2.SetActive(true);
                 flash3.SetActive(false);
                 act = false;
             }
-            else if(s == 2){
+            else if(flashIndex == 2){
                 flash1.SetActive(false);
                 flash2.SetActive(false);
                 flash3.SetActive(true);
@@ -125,17 +126,17 @@ public class EvilBehaviour : MonoBehaviour
     private void spawnMonster(){
         // numberSpawn limits the cycle to one monster; FinishAttack resets it to 0.
         if(numberSpawn <= 0.1f ){
-            if(s == 0){
+            if(flashIndex == 0){
                 GameObject monster = Instantiate(allMonster[0],currentPosition[0].transform.position,Quaternion.identity);
                 currentsMonter.Add(monster);
                 numberSpawn ++;
             }
-            else if( s == 1 ){
+            else if( flashIndex == 1 ){
                 GameObject monster = Instantiate(allMonster[0],currentPosition[1].transform.position,Quaternion.identity);
                 currentsMonter.Add(monster);
                 numberSpawn ++;
             }
-            else if(s == 2){
+            else if(flashIndex == 2){
                 GameObject monster = Instantiate(allMonster[0],currentPosition[2].transform.position,Quaternion.identity);
                 currentsMonter.Add(monster);
                 numberSpawn++;
@@ -145,9 +146,9 @@ public class EvilBehaviour : MonoBehaviour
     }
     //finisce l'attacco e disattiva tutte le luci rosse
     public void FinishAttack(){
-        // Clearing the timer, i and act starts the next cycle with a new random delay.
+        // Clearing the timer, delayDrawn and act starts the next cycle with a new random delay.
         timePassedSinceLast = 0;
-        i = false;
+        delayDrawn = false;
         act = true;
         numberSpawn = 0;
         hornSpawner.SetActive(false);

@@ -8,16 +8,16 @@ public class Gatling : MonoBehaviour {
     public GameObject boccaDaFuoco;
     public GameObject boccaDaFuoco2;
     public GameObject fire;
-    private int i;
+    private int burst;
     public float delayShot = 3f;
     private float timePassedSinceLast;
-    private int a;
+    private int muzzle;
     private float timedelayBullet;
 
     void Start () {
         // Starting at delayShot makes the first Shooting call fire at once.
         timePassedSinceLast = delayShot;
-        i = 0;
+        burst = 0;
         
     }
 	
@@ -29,7 +29,7 @@ public class Gatling : MonoBehaviour {
         // right or left bullets.
         Buller2();
 	   
-        if (i>0)
+        if (burst>0)
         {
             // The bullet timer advances only while a burst is active and is not reset when the
             // burst ends, so the next burst resumes from where it stopped.
@@ -39,7 +39,7 @@ public class Gatling : MonoBehaviour {
         if(timePassedSinceLast>= delayShot)
         {
             // Ends the burst once the window has passed.
-            i = 0;
+            burst = 0;
             fire.SetActive(false);
         }
 	}
@@ -49,7 +49,7 @@ public class Gatling : MonoBehaviour {
         // Calls during a running burst are ignored.
         if (timePassedSinceLast >= delayShot)
         {
-            i = 1;
+            burst = 1;
             fire.SetActive(true);
             timePassedSinceLast = 0;
         }
@@ -58,21 +58,21 @@ public class Gatling : MonoBehaviour {
 
     private void Bullet()
     {
-        if( PlayerControll.sharedinstance.i && i == 1)
+        if( PlayerControll.sharedinstance.i && burst == 1)
         {
-            // a alternates muzzles: first at 0.2 s, second at 0.4 s, then the timer restarts,
+            // muzzle alternates: first at 0.2 s, second at 0.4 s, then the timer restarts,
             // giving one shot per muzzle every 0.4 s.
-            if (timedelayBullet >= 0.2f && a == 0)
+            if (timedelayBullet >= 0.2f && muzzle == 0)
             {
                 Instantiate(Resources.Load("BulletRight"), boccaDaFuoco.transform.position, transform.rotation);
 
-                a = 1;
+                muzzle = 1;
             }
-            if (timedelayBullet >= 0.4f && a == 1)
+            if (timedelayBullet >= 0.4f && muzzle == 1)
             {
                 Instantiate(Resources.Load("BulletRight"), boccaDaFuoco2.transform.position, transform.rotation);
 
-                a = 0;
+                muzzle = 0;
                 timedelayBullet = 0;
             }
         }
@@ -80,19 +80,19 @@ public class Gatling : MonoBehaviour {
     }
     private void Buller2()
     {
-       if( !PlayerControll.sharedinstance.i && i == 1 )
+       if( !PlayerControll.sharedinstance.i && burst == 1 )
         {
-            if (timedelayBullet >= 0.2f && a == 0)
+            if (timedelayBullet >= 0.2f && muzzle == 0)
             {
                 Instantiate(Resources.Load("BulletLeft"), boccaDaFuoco.transform.position, transform.rotation);
 
-                a = 1;
+                muzzle = 1;
             }
-            if (timedelayBullet >= 0.4f && a == 1)
+            if (timedelayBullet >= 0.4f && muzzle == 1)
             {
                 Instantiate(Resources.Load("BulletLeft"), boccaDaFuoco2.transform.position, transform.rotation);
 
-                a = 0;
+                muzzle = 0;
                 timedelayBullet = 0;
             }
         }

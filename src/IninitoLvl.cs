@@ -43,28 +43,28 @@ public class IninitoLvl : MonoBehaviour {
         if (timeBornExplosio >= lifeExplosion)
         {
 
-            // The int overload excludes the upper bound, so i is 0 to 3 and exactly one branch
+            // The int overload excludes the upper bound, so storm is 0 to 3 and exactly one branch
             // runs.
-            int i = UnityEngine.Random.Range(0, 4);
-            if (i == 0)
+            int storm = UnityEngine.Random.Range(0, 4);
+            if (storm == 0)
             {
 
                 Instantiate(smokeSvanish);
                 Instantiate(storm2);
             }
-            else if (i == 1)
+            else if (storm == 1)
             {
                 Instantiate(smokeSvanish);
                 Instantiate(storm3);
 
             }
-            else if (i == 2)
+            else if (storm == 2)
             {
                 Instantiate(smokeSvanish);
                 Instantiate(storm4);
 
             }
-            else if (i == 3)
+            else if (storm == 3)
             {
                 Instantiate(smokeSvanish);
                 Instantiate(storm5);

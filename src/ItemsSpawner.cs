@@ -17,15 +17,15 @@ public class ItemsSpawner : MonoBehaviour
     public void KitSpawner()
     {
         // Exclusive upper bound: 0 or 1, so allKit needs at least two entries.
-        int i = UnityEngine.Random.Range(0, 2);
+        int kitChoice = UnityEngine.Random.Range(0, 2);
 
-        if (i == 0)
+        if (kitChoice == 0)
         {
             GameObject kit = Instantiate(allKit[0], transform.position, transform.rotation);
             // Tracked so DestroidAllKit can remove every kit at once.
             currentKit.Add(kit);
         }
-        else if (i == 1)
+        else if (kitChoice == 1)
         {
             GameObject kit = Instantiate(allKit[1], transform.position, transform.rotation);
             currentKit.Add(kit);

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class LipsBossAlien : MonoBehaviour
 {
-    bool i = false;
+    bool calmDrawn = false;
     private float timeAngry = 20f;
     private float delayTimeAngry;
     public GameObject lips;
@@ -26,12 +26,12 @@ public class LipsBossAlien : MonoBehaviour
     }
     public void alienAngy()
     {
-        if(i == false)
+        if(calmDrawn == false)
         {
             // Int range gives a calm of 7 to 15 s. Example: a draw of 10 makes it angry from 10 s
             // to 13 s.
             timeAngry = Random.Range(7, 16);
-            i = true;
+            calmDrawn = true;
             delayTimeAngry = 0;
         }
         if(delayTimeAngry > timeAngry)
@@ -42,10 +42,11 @@ public class LipsBossAlien : MonoBehaviour
         }
         if(delayTimeAngry >= (timeAngry+3))
         {
-            // Back to the squashed calm scale. Clearing i makes the next frame draw a new period.
+            // Back to the squashed calm scale. Clearing calmDrawn makes the next frame draw a new
+            // period.
             lips.transform.localScale = new Vector3(0.98f, 0.33f, 0.98f);
             circle.SetActive(false);
-            i = false;
+            calmDrawn = false;
         }
             }
 }

@@ -51,7 +51,7 @@ public class ManageGame : MonoBehaviour
 
     #region Time100Coins
     public int timeRewardCoins = 7000;
-    private int e;
+    private int timedOut;
     #endregion
 
     /// <summary>
@@ -110,14 +110,14 @@ public class ManageGame : MonoBehaviour
         timeLvl.text = infiniteTIme.ToString("f0");
         //Level checker - if levelTimer finish
         //playe is dead
-        if (infiniteTIme < -0.9f && e == 0)
+        if (infiniteTIme < -0.9f && timedOut == 0)
         {
             if (currentGameState == GameState.inTheGame)
             {
                 PlayerControll.sharedinstance.lifePlayer = 0;
                 PlayerControll.sharedinstance.DestroyPlayer();
 
-                e = 1;
+                timedOut = 1;
             }
         }
         //Reward coin checker
@@ -390,7 +390,7 @@ public class ManageGame : MonoBehaviour
 
 
         // Re-arms the one-shot timeout check in Update for the new attempt.
-        e = 0;
+        timedOut = 0;
         PlayerControll.sharedinstance.Start();
         ViewInGame.sharedInstance.UpdateCoins();
         ViewInGame.sharedInstance.UpdateScore();
@@ -404,7 +404,7 @@ public class ManageGame : MonoBehaviour
         ChangeLevel();
 
 
-        e = 0;
+        timedOut = 0;
         PlayerControll.sharedinstance.Start();
         ViewInGame.sharedInstance.UpdateCoins();
         ViewInGame.sharedInstance.UpdateScore();

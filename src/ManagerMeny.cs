@@ -86,20 +86,20 @@ public class ManagerMeny : MonoBehaviour
 
         if ((Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began) || Input.GetMouseButtonDown(0))
         {
-            int a = UnityEngine.Random.Range(0, 4);
-            if (a == 0)
+            int spot = UnityEngine.Random.Range(0, 4);
+            if (spot == 0)
             {
                 Instantiate(explosion, postion1);
             }
-            else if (a == 1)
+            else if (spot == 1)
             {
                 Instantiate(explosion, postion2);
             }
-            else if (a == 2)
+            else if (spot == 2)
             {
                 Instantiate(explosion, postion3);
             }
-            else if (a == 3)
+            else if (spot == 3)
             {
                 Instantiate(explosion, postion4);
             }

@@ -26,12 +26,12 @@ public class SnowManBehaviour : MonoBehaviour
     private float attackCarrot = 7f;
     public Transform scorePosition;
     public GameObject score;
-    int s;
+    int carrotsThrown;
 
     private void Awake()
     {
         monsterBody = GetComponent<Rigidbody2D>();
-        s = 0;
+        carrotsThrown = 0;
     }
 
     private void Update()
@@ -112,17 +112,17 @@ public class SnowManBehaviour : MonoBehaviour
     {
         if (timePassedSinceLast >= attackCarrot)
         {
-            // Each cycle throws carrots while s is 0 or 1, so up to two. The 7 to 9 second window
-            // then resets the timer and the counter.
-            if (!directionMoviment && s <= 1)
+            // Each cycle throws carrots while carrotsThrown is 0 or 1, so up to two. The 7 to 9
+            // second window then resets the timer and the counter.
+            if (!directionMoviment && carrotsThrown <= 1)
             {
-                s++;
+                carrotsThrown++;
                 Instantiate(Resources.Load("carrotShotSx"), boccaDaFuoco.transform.position, transform.rotation);
             }
 
-            if (directionMoviment && s <= 1)
+            if (directionMoviment && carrotsThrown <= 1)
             {
-                s++;
+                carrotsThrown++;
                 Instantiate(Resources.Load("carrotShotDx"), boccaDaFuoco.transform.position, transform.rotation);
             }
         }
@@ -130,7 +130,7 @@ public class SnowManBehaviour : MonoBehaviour
         if (timePassedSinceLast >= (attackCarrot + 2))
         {
             timePassedSinceLast = 0;
-            s = 0;
+            carrotsThrown = 0;
         }
     }
     public void CoinStolen()

@@ -6,7 +6,7 @@ public class SwordBlack : MonoBehaviour
     public Animator attacco;
     public float delay=1.3f;
     public float timePassed;
-    int i;
+    int playing;
     void Start()
     {
     
@@ -15,7 +15,7 @@ public class SwordBlack : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if(i==1)
+        if(playing==1)
         timePassed += Time.deltaTime;
         if (timePassed >= delay)
         {
@@ -38,10 +38,10 @@ public class SwordBlack : MonoBehaviour
 
     public void AnimationSword()
     {
-        if (i == 0)
+        if (playing == 0)
         {
             attacco.Play("MovimentCameraFiveLvl",-1,0);
-            i = 1;
+            playing = 1;
             attacco.enabled = true;
         }
         
@@ -50,7 +50,7 @@ public class SwordBlack : MonoBehaviour
     public void NoAnimation()
     {
         timePassed = 0;
-        i = 0;
+        playing = 0;
         attacco.enabled = false;
     }
 }

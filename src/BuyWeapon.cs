@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -12,14 +13,14 @@ public class BuyWeapon : MonoBehaviour {
     /// Start and the Buy methods index up to 10, so this list and interrogativo need at least
     /// eleven entries in the inspector or an index error is thrown.
     /// </summary>
-    public System.Collections.Generic.List<GameObject> weapons = new System.Collections.Generic.List<GameObject> ();
-    public System.Collections.Generic.List<GameObject> interrogativo = new System.Collections.Generic.List<GameObject> ();
+    public List<GameObject> weapons = new List<GameObject> ();
+    public List<GameObject> interrogativo = new List<GameObject> ();
 
     /// <summary>
     /// Same rule as the weapon lists: address and blockAddress need at least eleven entries each.
     /// </summary>
-    public System.Collections.Generic.List<GameObject> address = new System.Collections.Generic.List<GameObject> ();
-    public System.Collections.Generic.List<GameObject> blockAddress = new System.Collections.Generic.List<GameObject> ();
+    public List<GameObject> address = new List<GameObject> ();
+    public List<GameObject> blockAddress = new List<GameObject> ();
 
     /// <summary>
     /// Restores owned items from saved flags on load. A key that was never written reads as 0, so

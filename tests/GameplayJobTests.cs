@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Session;
 
-/// <summary>Jobs 7 to 14 and 23: the player, weapons, enemies, bosses, spawners, pickups and the tutorial.</summary>
+/// <summary>The player, weapons, enemies, bosses, spawners, pickups and the tutorial.</summary>
 public class GameplayJobTests
 {
     static Session InLevel(string level) => new Session().Play(level, 5);

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Session;
 
-/// <summary>Jobs 1 to 6: menus, level select, comic, playing, game over and winning a level.</summary>
+/// <summary>Menus, level select, comic, playing, game over and winning a level.</summary>
 public class MenuJobTests
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 15 to 22: HUD and reward, pause inventory, shop, packs, ads, language, sound and reset.</summary>
+/// <summary>HUD and reward, pause inventory, shop, packs, ads, language, sound and reset.</summary>
 public class ShopJobTests
 {
     static Session InLevel(Session s) => s.Play("Level1", 1);

@@ -19,7 +19,7 @@ public class GoldBeanCollect : MonoBehaviour {
 
     private void ShowCoin()
     {
-        // Not called from anything shown here; it reverses HideCoin and clears isCollect.
+        // It reverses HideCoin and clears isCollect.
         GetComponent<SpriteRenderer>().enabled = true;
         GetComponent<Collider2D>().enabled = true;
         isCollect = false;

@@ -899,8 +899,8 @@ public class InventarioManager : MonoBehaviour
 
 
     /// <summary>
-    /// Closes the pause inventory without changing the weapon. It is the only shown way to resume
-    /// after a costume pick.
+    /// Closes the pause inventory without changing the weapon. It also resumes the game after a
+    /// costume pick, which leaves it paused.
     /// </summary>
     public void ExitInventario()
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Forwards a call, likely from an animation event, to AlienLightSpawner1.
+/// Forwards a call to AlienLightSpawner1.
 /// </summary>
 public class LightSpawn : MonoBehaviour {
 

@@ -11,7 +11,7 @@ public class BossAlien: MonoBehaviour {
     public float timeAttack = 2f;
     private float timeAngry = 20f;
     private bool isAngry = false;
-    private int scoreAmount;
+    private bool killed;
 
     public GameObject bossAlien;
     public Rigidbody2D alienBody;
@@ -164,7 +164,7 @@ public class BossAlien: MonoBehaviour {
     }
 
     public void KillEnemy() {
-        // scoreAmount stays 1 after the first call, so two hits in one step drop the loot once.
+        // killed stays set after the first call, so two hits in one step drop the loot once.
         // Only the bossAlien object is deactivated; this script keeps receiving calls only if it
         // lives on a different object.
         bossAlien.SetActive(false);
@@ -172,8 +172,8 @@ public class BossAlien: MonoBehaviour {
         labAlarm.Play();
         arrowFinishLvl.SetActive(true);
         colliderFinish.SetActive(true);
-        if(scoreAmount == 0) {
-            scoreAmount = 1;
+        if(!killed) {
+            killed = true;
             Instantiate(alienExplosion, transform.position, transform.rotation);
             CoinStolen();
             Smeraldo();

@@ -9,7 +9,7 @@ public class BossFox: MonoBehaviour {
     public float lifeFox = 1f;
     private int svanishStarted; 
     private int foxMoved;
-    private int scoreAmount;
+    private bool killed;
 
     public Animator movimentFox;
     public Animator armDx;
@@ -167,13 +167,13 @@ public class BossFox: MonoBehaviour {
         svanishStarted = 1;
         smokeSvanish.SetActive(false);
         arrowFinishLvl.SetActive(true);
-        if(scoreAmount == 0) {
-            scoreAmount = 1;
+        if(!killed) {
+            killed = true;
             Instantiate(explosionFox, headFox.transform.position, transform.rotation);
             CoinStolen();
             Smeraldo();
             ManageGame.manager.AddScore();
-            // scoreAmount stays 1, so a second hit before the deferred destroy drops nothing more.
+            // killed stays set, so a second hit before the deferred destroy drops nothing more.
             Destroy(this.gameObject);
         }
     }

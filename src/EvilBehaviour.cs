@@ -27,7 +27,7 @@ public class EvilBehaviour : MonoBehaviour
     public GameObject hornSpawner;
     private bool act = true;
     private bool delayDrawn;
-    private int killed;
+    private bool killed;
     private int numberSpawn;
     /// <summary>
     /// allMonster needs at least one entry and currentPosition at least three, one per flash.
@@ -172,8 +172,8 @@ public class EvilBehaviour : MonoBehaviour
         spineWoodenMoviment.enabled = false;
         arrowFinishLvl.SetActive(true);
         Instantiate(score,scorePosition.position,scorePosition.rotation);
-        if(killed == 0){
-            killed = 1;
+        if(!killed){
+            killed = true;
             Instantiate(evilExplosion,transform.position,transform.rotation);
             CoinStolen();
             ManageGame.manager.AddScore();
